@@ -23,7 +23,7 @@ namespace cylanex
         private int lastAIndex2 = -1;
 
         private PTFY13 page2;
-        private GJFY12 page1;
+        private GJFY124K page1;
         private JDFY14 page3;
         private YYSB15 page4;
         private MSGJFY page5;
@@ -35,9 +35,9 @@ namespace cylanex
             CheckForIllegalCrossThreadCalls = false;
             // The page objects created here are later fetched with GetPage(n), using n = menu tag
             // × 10 + submenu tag. For example, tag 1 and tag 2 give 12, which GjfyShow casts to
-            // GJFY12, and tag 8 and tag 1 give 81, which AiGjfyShow casts to MSGJFY.
-            AddPage(new Setup11());//设置
-            AddPage(new GJFY12());//高精版
+            // GJFY124K, and tag 8 and tag 1 give 81, which AiGjfyShow casts to MSGJFY.
+            AddPage(new Setup114K());//设置
+            AddPage(new GJFY124K());//高精版
             AddPage(new PTFY13());//普通版
             AddPage(new JDFY14());//低价版
             AddPage(new YYSB15());//语音识别
@@ -49,9 +49,9 @@ namespace cylanex
             AddPage(new P41()); //余额界面
             AddPage(new DSCZ42()); //点数充值界面
             AddPage(new TaoCanCZ43());//套餐充值界面
-            AddPage(new CZDetail44());//充值明细
+            AddPage(new CZDetail44K());//充值明细
             AddPage(new XFDetail45());//消费明细
-            AddPage(new ZFJS51());//资费介绍
+            AddPage(new ZFJS514K());//资费介绍
             AddPage(new MSGJFY());//AI面试
             AddPage(new MSGJFYDetail());//AI面试翻译记录  
             // Published only after every page is added, so other classes reaching FMain.fMain see
@@ -89,7 +89,7 @@ namespace cylanex
             // Switching section is refused while any of the four live translation pages is
             // running. A running page is detected by its start button showing the localized "停止"
             // text, so the comparison must use the same Mu() lookup.
-            if (GJFY12.gjfy12.uiButton1.Text == MultiLangDll.StringExtensions.Mu("停止") || PTFY13.pTFY13.uiButton1.Text == MultiLangDll.StringExtensions.Mu("停止") || JDFY14.jDFY14.uiButton1.Text == MultiLangDll.StringExtensions.Mu("停止") || YYSB15.yYSB15.uiButton1.Text == MultiLangDll.StringExtensions.Mu("停止"))
+            if (GJFY124K.gjfy12.uiButton1.Text == MultiLangDll.StringExtensions.Mu("停止") || PTFY13.pTFY13.uiButton1.Text == MultiLangDll.StringExtensions.Mu("停止") || JDFY14.jDFY14.uiButton1.Text == MultiLangDll.StringExtensions.Mu("停止") || YYSB15.yYSB15.uiButton1.Text == MultiLangDll.StringExtensions.Mu("停止"))
             {
                 ShowWarningTip(MultiLangDll.StringExtensions.Mu("正在翻译中,请先停止翻译！"));
                 return;
@@ -249,7 +249,7 @@ namespace cylanex
         private void BtnB_Click(object sender, EventArgs e)
         {
 
-            if (GJFY12.gjfy12.uiButton1.Text == MultiLangDll.StringExtensions.Mu("停止") || PTFY13.pTFY13.uiButton1.Text == MultiLangDll.StringExtensions.Mu("停止") || JDFY14.jDFY14.uiButton1.Text == MultiLangDll.StringExtensions.Mu("停止") || YYSB15.yYSB15.uiButton1.Text == MultiLangDll.StringExtensions.Mu("停止"))
+            if (GJFY124K.gjfy12.uiButton1.Text == MultiLangDll.StringExtensions.Mu("停止") || PTFY13.pTFY13.uiButton1.Text == MultiLangDll.StringExtensions.Mu("停止") || JDFY14.jDFY14.uiButton1.Text == MultiLangDll.StringExtensions.Mu("停止") || YYSB15.yYSB15.uiButton1.Text == MultiLangDll.StringExtensions.Mu("停止"))
             {
                 ShowWarningTip(MultiLangDll.StringExtensions.Mu("正在翻译中,请先停止翻译！"));
                 return;
@@ -772,7 +772,7 @@ namespace cylanex
         /// </summary>
         public void GjfyShow()
         {
-            page1 = (GJFY12)GetPage(12);
+            page1 = (GJFY124K)GetPage(12);
             page1.Tag = page1.Parent;
             page1.Parent = null;
             page1.Left = 500;
@@ -955,7 +955,7 @@ namespace cylanex
         /// </summary>
         public void StartGjfyShow()
         {
-            page1 = (GJFY12)GetPage(12);
+            page1 = (GJFY124K)GetPage(12);
             page1.Tag = page1.Parent;
             page1.Parent = null;
             page1.TopLevel = true;

@@ -31,26 +31,26 @@ namespace cylanex
             AddPage(new Setup114K());
         
             AddPage(new GJFY124K());
-            AddPage(new PTFY134K());
+            AddPage(new PTFY13());
             AddPage(new JDFY144K());
-            AddPage(new YYSB154K());
-            AddPage(new FExport164K());
+            AddPage(new YYSB15());
+            AddPage(new FExport16());
 
-            AddPage(new FileTran214K());
-            AddPage(new FileTranDetail224K());
+            AddPage(new FileTran21());
+            AddPage(new FileTranDetail22());
 
-            AddPage(new VoiceTran314K());
-            AddPage(new VoiceTranDetail324K());
-            AddPage(new P414K());
-            AddPage(new DSCZ424K());
-            AddPage(new TaoCanCZ434K());
+            AddPage(new VoiceTran31());
+            AddPage(new VoiceTranDetail32());
+            AddPage(new P41());
+            AddPage(new DSCZ42());
+            AddPage(new TaoCanCZ43());
             AddPage(new CZDetail44K());
-            AddPage(new XFDetail454K());
+            AddPage(new XFDetail45());
             AddPage(new ZFJS514K());
 
             //AI面试页面-实时同传
-            AddPage(new MSGJFY4K());
-            AddPage(new MSGJFYDetail4K());
+            AddPage(new MSGJFY());
+            AddPage(new MSGJFYDetail());
 
             // The static reference is set only after every page exists, so code reaching the form
             // through fMain finds the pages already registered.
@@ -79,9 +79,9 @@ namespace cylanex
             // caption on its button, so a running session cannot be left by switching menus. The
             // same check guards BtnB_Click.
             if (
-                GJFY124K.gjfy12.uiButton1.Text == "停止".Mu() || PTFY134K.pTFY13.uiButton1.Text == "停止".Mu() 
+                GJFY124K.gjfy12.uiButton1.Text == "停止".Mu() || PTFY13.pTFY13.uiButton1.Text == "停止".Mu() 
                 || JDFY144K.jDFY14.uiButton1.Text == "停止".Mu() 
-                || YYSB154K.yYSB15.uiButton1.Text == "停止".Mu()
+                || YYSB15.yYSB15.uiButton1.Text == "停止".Mu()
                   )
             {
                 ShowWarningTip("正在翻译中,请先停止翻译！".Mu());
@@ -233,9 +233,9 @@ namespace cylanex
         private void BtnB_Click(object sender, EventArgs e)
         {
             if (
-                GJFY124K.gjfy12.uiButton1.Text == "停止".Mu() || PTFY134K.pTFY13.uiButton1.Text == "停止".Mu()
+                GJFY124K.gjfy12.uiButton1.Text == "停止".Mu() || PTFY13.pTFY13.uiButton1.Text == "停止".Mu()
                 || JDFY144K.jDFY14.uiButton1.Text == "停止".Mu()
-                || YYSB154K.yYSB15.uiButton1.Text == "停止".Mu()
+                || YYSB15.yYSB15.uiButton1.Text == "停止".Mu()
                 )
             {
                 ShowWarningTip("正在翻译中,请先停止翻译！".Mu());
@@ -433,11 +433,11 @@ namespace cylanex
                     BtnB_Click(this.B2, null);
                     if (type == 1)
                     {
-                        FileTranDetail224K.fileTranDetail224K.StatsTime();
+                        FileTranDetail22.fileTranDetail22.StatsTime();
                     }
                     if (type == 2)
                     {
-                        VoiceTranDetail324K.voiceTranDetail324K.StatsTime();
+                        VoiceTranDetail32.voiceTranDetail32.StatsTime();
                     }
                 }));
             }
@@ -702,11 +702,11 @@ namespace cylanex
         }
 
         #endregion
-        private PTFY134K page2;
+        private PTFY13 page2;
         private GJFY124K page1;
         private JDFY144K page3;
-        private YYSB154K page4;
-        private MSGJFY4K page5;
+        private YYSB15 page4;
+        private MSGJFY page5;
         /// <summary>
         /// AI高精翻译页面显示
         /// </summary>
@@ -716,7 +716,7 @@ namespace cylanex
             // borderless, top-most window docked to the bottom of the primary screen's working
             // area. Its old parent is kept in Tag so it can be put back later. Page 81 is taller
             // (1274) than the subtitle bars because it carries two extra panels.
-            page5 = (MSGJFY4K)GetPage(81);
+            page5 = (MSGJFY)GetPage(81);
             page5.Tag = page5.Parent;    //Save home
             page5.Parent = null;         //Remove from container
             // The window is placed off to the side before TopLevel turns on, to avoid a flash at
@@ -779,7 +779,7 @@ namespace cylanex
         /// </summary>
         public void PTfyShow()
         {
-            page2 = (PTFY134K)GetPage(13);
+            page2 = (PTFY13)GetPage(13);
             page2.Tag = page2.Parent;    //Save home
             page2.Parent = null;         //Remove from container
             page2.Left = 1000; //防止闪屏
@@ -833,7 +833,7 @@ namespace cylanex
         /// </summary>
         public void YYSBShow()
         {
-            page4 = (YYSB154K)GetPage(15);
+            page4 = (YYSB15)GetPage(15);
             page4.Tag = page4.Parent;    //Save home
             page4.Parent = null;         //Remove from container
             page4.Left = 1000; //防止闪屏

@@ -13,7 +13,6 @@ using System.Threading.Tasks;
 using System.IO;
 using System.Drawing;
 using System.Drawing.Text;
-using Prism.Common;
 using System.Security.Cryptography;
 
 
@@ -83,6 +82,9 @@ namespace cylanex
                     qjbl.Https = "https://translate.example/";
                     qjbl.HttpsPay = "https://pay.translate.example";
                 }
+                // App.config's ApiBaseUrl / PayBaseUrl, when set, point the client at another backend and payment service.
+                qjbl.Https = System.Configuration.ConfigurationManager.AppSettings["ApiBaseUrl"] is string api && api != "" ? api : qjbl.Https;
+                qjbl.HttpsPay = System.Configuration.ConfigurationManager.AppSettings["PayBaseUrl"] is string pay && pay != "" ? pay : qjbl.HttpsPay;
 
                 // userChannelType maps 1..8 to a channel code; any other value leaves userChannel
                 // as the empty string it starts with.

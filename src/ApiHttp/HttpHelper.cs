@@ -8,12 +8,9 @@ using System.IO;
 using System.Net;
 using System.Net.Http;
 using System.Text;
-using Infrastructure;
 using cylanex;
-using Qjbl.ViewForms.BottomY;
 using cylanex.Untils;
 using lanmelia.ApiHttp;
-using System.Management;
 using log4net.Repository.Hierarchy;
 using System.Collections.Generic;
 

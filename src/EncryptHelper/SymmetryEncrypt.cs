@@ -15,9 +15,9 @@ namespace cylanex.EncryptHelper
     {
         //加密方法类
         private static SymmetricAlgorithm rDel;
-        private static string Key = "YOUR_ENCRYPTED_KEY";
-        private static string Yan_Key = "YOUR_ENCRYPTED_YAN_KEY";
-        private static string public_Key = "MIGfMA0GCSqGSIb3DQEBAQUAA4GNADCBiQKBgQDCXJj+weSc83t71iBenruBZFFfCPHY6wc9qybC4L9ce3bPLtFxR/7JVHCPj7vxyWT/DC6sENXwbClynF7kUvTzV9avCKC+ZKQrBqHDPuBUktruzL4R+E5eJ0q1KDr2v7G6ohUhNcWpZTYHlZkDX8pLPlKXBrHfKm7rfzvIZcpVUQIDAQAB";
+        private static string Key = "JGxw9R1WNuWBrrC+/iPGO+d/Ztt57LnqqbyW9HfDQceeAZ5hppz1H8CsNSaSZDSCdhxLbhkgkXdwL3Q/I+0mOjTixuqGJLJjf7L8T2z4Oja+ZwR3dSEf10uWEyScAp4r0iERR+s6uA7+FYrI7j4mv7Xc4hlZJwXKAOoG8cS0MIw=";
+        private static string Yan_Key = "Ucfeq1bsIbFem6j8lHiVAG46OIJ/eKdTKNsqWBygBjb9y8I5iE+RgBS4yTpyRcELz7bRlTa7acDE8yJmHt5y8YrlLiPvGGtQJkmMoIFpRO/ktGA58/F3tW1G3vNe+IPAPEZC36dwh+6dq435DEwBF9NfHGgA5AKCo8rOisPIhqs=";
+        private static string public_Key = "MIGfMA0GCSqGSIb3DQEBAQUAA4GNADCBiQKBgQCeFin4g2qCLqyALLj0KCUXD5cSwbP6BANa93ZmA4heH5D6bqrJX8JXlrzN3akUi3Uz/dwPxEJ91wyPNwfY7ir0DgGK7fk3KAXYzImAhS6iMOQwAsyCAxvDalnSD5OlZT6D2wvpIle5gFqS/UG+IEwHTKrIhJi7wXbiO1vcTQM12wIDAQAB";
         private string private_Key;
         //加密器类
         private static ICryptoTransform cTransform;
@@ -25,9 +25,9 @@ namespace cylanex.EncryptHelper
         public SymmetryEncrypt()
         {
             rDel = new RijndaelManaged();
-            public_Key = "MIGfMA0GCSqGSIb3DQEBAQUAA4GNADCBiQKBgQDCXJj+weSc83t71iBenruBZFFfCPHY6wc9qybC4L9ce3bPLtFxR/7JVHCPj7vxyWT/DC6sENXwbClynF7kUvTzV9avCKC+ZKQrBqHDPuBUktruzL4R+E5eJ0q1KDr2v7G6ohUhNcWpZTYHlZkDX8pLPlKXBrHfKm7rfzvIZcpVUQIDAQAB";
-            Key = "YOUR_ENCRYPTED_KEY";
-            Yan_Key = "YOUR_ENCRYPTED_YAN_KEY";
+            public_Key = "MIGfMA0GCSqGSIb3DQEBAQUAA4GNADCBiQKBgQCeFin4g2qCLqyALLj0KCUXD5cSwbP6BANa93ZmA4heH5D6bqrJX8JXlrzN3akUi3Uz/dwPxEJ91wyPNwfY7ir0DgGK7fk3KAXYzImAhS6iMOQwAsyCAxvDalnSD5OlZT6D2wvpIle5gFqS/UG+IEwHTKrIhJi7wXbiO1vcTQM12wIDAQAB";
+            Key = "JGxw9R1WNuWBrrC+/iPGO+d/Ztt57LnqqbyW9HfDQceeAZ5hppz1H8CsNSaSZDSCdhxLbhkgkXdwL3Q/I+0mOjTixuqGJLJjf7L8T2z4Oja+ZwR3dSEf10uWEyScAp4r0iERR+s6uA7+FYrI7j4mv7Xc4hlZJwXKAOoG8cS0MIw=";
+            Yan_Key = "Ucfeq1bsIbFem6j8lHiVAG46OIJ/eKdTKNsqWBygBjb9y8I5iE+RgBS4yTpyRcELz7bRlTa7acDE8yJmHt5y8YrlLiPvGGtQJkmMoIFpRO/ktGA58/F3tW1G3vNe+IPAPEZC36dwh+6dq435DEwBF9NfHGgA5AKCo8rOisPIhqs=";
         }
 
         /// <summary>

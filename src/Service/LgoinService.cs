@@ -33,11 +33,11 @@ namespace cylanex.Service
                 }
                 else
                 {
-                    if (FLogin.fLogin == null || FLogin.fLogin.IsDisposed)
+                    if (FLogin4K.fLogin4k == null || FLogin4K.fLogin4k.IsDisposed)
                     {
                         Thread thread = new Thread(() =>
                         {
-                            new FLogin().ShowDialog();
+                            new FLogin4K().ShowDialog();
                             Thread.Sleep(5000);
                             return;
 

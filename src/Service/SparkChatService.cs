@@ -12,7 +12,7 @@ using System.Collections.ObjectModel;
 using System.IO;
 using System.Text.RegularExpressions;
 using System.Threading;
-using System.Windows;
+using System.Windows.Forms;
 using Newtonsoft.Json;
 using Sunny.UI;
 using static MultiLangDll.SParameter;
@@ -162,7 +162,7 @@ namespace cylanex.Service
                 });
                 if (!success)
                 {
-                    MessageBox.Show(err, "error", MessageBoxButton.OK, MessageBoxImage.Error);
+                    MessageBox.Show(err, "error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 PostAnwerAfter(uiRichTextBox1.Text, AiTextstr);
                 uIButton3.Show();

@@ -2,7 +2,6 @@ using System;
 using NAudio.Wave;
 using System.Windows.Forms;
 using NAudio.CoreAudioApi;
-using NAudio.CoreAudioApi.Interfaces;
 using System.Diagnostics;
 using System.Threading;
 using System.Threading.Tasks;

@@ -1,6 +1,5 @@
 using NAudio.Wave;
 using cylanex.Untils;
-using Sound.audio.recorder;
 using System;
 using System.IO;
 using System.IO.Ports;

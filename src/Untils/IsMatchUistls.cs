@@ -3,7 +3,7 @@ using System.Linq;
 
 namespace cylanex.Untils
 {
-    public class IsMatchUistls
+    public static class IsMatchUistls
     {
         /// <summary>
         /// 手机号
@@ -27,7 +27,7 @@ namespace cylanex.Untils
         /// <summary>
         /// 账号格式
         /// </summary>
-        public static bool isPhoneEnmil(string str)
+        public static bool isPhoneEnmil(this string str)
         {
             if (str.Contains("@"))
             {

@@ -281,18 +281,15 @@ namespace cylanex.Untils {
             }
         }
 
-        /// <summary>
-        /// The property name Language maps to the lowercase key "language".
-        /// </summary>
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("zh-CN")]
         public string Language {
             get {
-                return ((string)(this["language"]));
+                return ((string)(this["Language"]));
             }
             set {
-                this["language"] = value;
+                this["Language"] = value;
             }
         }
     }

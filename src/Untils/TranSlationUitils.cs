@@ -1,5 +1,4 @@
 using lanmelia.ApiHttp.Uitis;
-using Microsoft.CognitiveServices.Speech;
 using MultiLangDll;
 using Newtonsoft.Json;
 using cylanex.ApiHttp;
@@ -10,7 +9,6 @@ using cylanex.Properties;
 using cylanex.Service;
 using cylanex.Sound;
 using cylanex.Untils.SppechText;
-using Prism.Logging;
 using Sunny.UI;
 using System; 
 using System.Drawing;
@@ -22,9 +20,6 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using System.Windows.Media.Animation;
-using System.Windows.Media.TextFormatting;
-using Tesseract;
 using static System.Net.Mime.MediaTypeNames;
 using Path = System.IO.Path;
 using Point = System.Drawing.Point;
@@ -201,7 +196,7 @@ namespace cylanex.Untils
                         // view is shown.
                         if (GetScreedSize.GetSize() == true)
                         {
-                            MSGJFY4K.mSGJFY4K.ShowMsgjfy();
+                            MSGJFY.mSGJFY.ShowMsgjfy();
 
                         }
                         else
@@ -861,8 +856,7 @@ namespace cylanex.Untils
                 Settings.Default.mima = "";
                 Settings.Default.token = "";
                 Settings.Default.Save();
-                FLoginByCode.fLoginByCode = null;
-                FLogin_TA.fLogin_TA = null;
+                FLoginByCode4K.fLoginByCode = null;
                 FWXLoginCode.fWXLoginCode = null;
                 switchend = false;
                 // Stop is called only when a heartbeat key is held, so logging out while idle does
@@ -1633,7 +1627,7 @@ namespace cylanex.Untils
             }
             else
             {
-                FStting fStting = new FStting();
+                FStting4K fStting = new FStting4K();
                 fStting.ShowDialog();
             }
 

@@ -10,9 +10,9 @@ namespace cylanex.Untils
         public static Image UrlToImage(string url)
         {
             Image image = null;
-            if (cylanex.Settings.Default.ToXiangURL == url&& cylanex.Settings.Default.ToXiang!=null)
+            if (Settings.Default.ToXiangURL == url&& Settings.Default.ToXiang!=null)
             {
-                image = cylanex.Settings.Default.ToXiang;
+                image = Settings.Default.ToXiang;
                 return image;
             }
             try
@@ -21,9 +21,9 @@ namespace cylanex.Untils
                 using (MemoryStream ms = new MemoryStream(webClient.DownloadData(url)))
                 {
                     image = Image.FromStream(ms);
-                    cylanex.Settings.Default.ToXiangURL = url;
-                    cylanex.Settings.Default.ToXiang = image;
-                    cylanex.Settings.Default.Save();
+                    Settings.Default.ToXiangURL = url;
+                    Settings.Default.ToXiang = image;
+                    Settings.Default.Save();
                     return image;
                 }
             }
