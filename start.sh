@@ -1,9 +1,14 @@
 #!/bin/bash
-# Builds (if needed) and starts the program under Mono on the current X display ($DISPLAY).
+# Builds and starts the program under Mono on the current X display ($DISPLAY).
 # A 1920x1080 display opens FMain, a 3840x2160 one FMain4k.
 set -euo pipefail
 cd "$(dirname "$0")"
-[ -f src/bin/Debug/net48/cylanex.exe ] || dotnet build src/cylanex.csproj -nologo -v q
+dotnet build cylanex.sln -nologo -v q
+# The stand-in server (backend, payment service, translator) on 127.0.0.1:5080, for as long as the program runs.
+dotnet stubs/server/bin/Debug/net10.0/server.dll 5080 & server=$!
+trap 'kill $server' EXIT
+sed -i -E 's#(key="(ApiBaseUrl|ApiDomainUrl)" value=")[^"]*#\1http://127.0.0.1:5080/#; s#(key="PayBaseUrl" value=")[^"]*#\1http://127.0.0.1:5080#' src/bin/Debug/net48/cylanex.exe.config
+for i in $(seq 100); do (: > /dev/tcp/127.0.0.1/5080) 2>/dev/null && break; sleep 0.2; done
 export MONO_IOMAP=all
 cd src/bin/Debug/net48
-exec mono cylanex.exe
+mono cylanex.exe

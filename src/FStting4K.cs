@@ -46,7 +46,7 @@ namespace cylanex
             uiToolTip1.SetToolTip(uiSymbolLabel1, ("选择电脑声音可以录制系统扬声器声音或者外接设备声音").Mu() + "\n" + ("进行实时转写翻译，选择麦克风声音可以录制系统麦克风").Mu() + "\n" + ("声音或者外接设备声音录入进行实时翻译。").Mu());
             // The source and device choices are locked while any of these three windows shows the
             // localized "停止" on its button.
-            if (GJFY124K.gjfy12.uiButton1.Text == "停止".Mu()|| PTFY13.pTFY13.uiButton1.Text == "停止".Mu()|| JDFY144K.jDFY14.uiButton1.Text == "停止".Mu())
+            if (GJFY124K.gjfy12.uiButton1.Text == "停止".Mu()|| PTFY13.pTFY13.uiButton1.Text == "停止".Mu()|| (GetScreedSize.GetSize() ? JDFY144K.jDFY14.uiButton1 : JDFY14.jDFY14.uiButton1).Text == "停止".Mu())
             {
                 uiRadioButton1.Enabled = false;
                 uiRadioButton2.Enabled = false;
@@ -176,13 +176,13 @@ namespace cylanex
             {
                 Settings.Default.fromys = "1";
                 qjbl.fromClorox = "1";
-                FMain4k.fMain.GjfyTouMing();
+                if (GetScreedSize.GetSize()) FMain4k.fMain.GjfyTouMing(); else FMain.fMain.GjfyTouMing();
             }
             if (pictureBox.Name == "pictureBox2")
             {
                 Settings.Default.fromys = "2";
                 qjbl.fromClorox = "2";
-                FMain4k.fMain.GjfyTouMing();
+                if (GetScreedSize.GetSize()) FMain4k.fMain.GjfyTouMing(); else FMain.fMain.GjfyTouMing();
             }
             pictureBox.Tag = "1";
             pictureBox1.Invalidate();

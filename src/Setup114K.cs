@@ -194,7 +194,7 @@ namespace cylanex
                 QtLang.SetShowLang(Lang);
                 LanguageSet.ShowUpdate();
                 VAddLangSelect.Update();
-                FMain4k.fMain.GetFainBtn();
+                if (Untils.GetScreedSize.GetSize()) FMain4k.fMain.GetFainBtn(); else FMain.fMain.GetFainBtn();
                 Untils.PopupAdForm PopupAdForm = new Untils.PopupAdForm();
 
                 // Cleared first so PopupAdLoad does not add to the old content.

@@ -1,0 +1,257 @@
+// Stand-in for the translation client's backend (qjbl.Https): the account and settings calls, with the real envelope.
+using System.Security.Cryptography;
+using System.Text;
+using System.Text.Encodings.Web;
+using System.Text.Json;
+using System.Text.RegularExpressions;
+using QRCoder;
+
+var builder = WebApplication.CreateBuilder(new WebApplicationOptions { ContentRootPath = AppContext.BaseDirectory });
+builder.WebHost.UseUrls("http://127.0.0.1:" + (args.Length > 0 ? args[0] : "5080"));
+var app = builder.Build();
+var cfg = app.Configuration;
+var env = new Envelope(cfg["Envelope:Key"], cfg["Envelope:Iv"]);
+var st = new State { TokenDays = cfg.GetValue("Backend:TokenDays", 30), CodeMinutes = cfg.GetValue("Backend:CodeMinutes", 5) };
+
+// One call of the standard envelope: the body's dt is decrypted and its m5 checked; the answer is always HTTP 200.
+void Api(string path, bool auth, Func<Req, Reply> f) => app.MapPost(path, async (HttpContext c) =>
+{
+    string body = await new StreamReader(c.Request.Body).ReadToEndAsync();
+    Reply r;
+    lock (st)
+        try
+        {
+            Account user = null;
+            if (auth && (user = st.User(c.Request.Headers["tk"])) == null) r = Reply.Fail("登录已失效，请重新登录", "DIA005");
+            else
+            {
+                JsonElement p = default;
+                if (body.Trim() != "")
+                {
+                    var e = JsonDocument.Parse(body).RootElement;
+                    string plain = env.Decrypt(e.GetProperty("dt").GetString());
+                    if (Envelope.Md5(plain) != e.GetProperty("m5").GetString()) throw new InvalidDataException("m5 does not match dt");
+                    p = JsonDocument.Parse(plain).RootElement;
+                }
+                r = f(new Req(p, user, $"http://{c.Request.Host}/"));
+            }
+        }
+        catch (Exception ex) { Console.WriteLine($"{path}: {ex.Message}"); r = Reply.Fail("非法请求"); }
+    var answer = r.Plain == null ? Envelope.Json(new { code = r.Code, message = r.Message })
+        : Envelope.Json(new { code = r.Code, message = r.Message, dt = env.Encrypt(r.Plain), m5 = Envelope.Md5(r.Plain) });
+    return Results.Text(answer, "application/json; charset=utf-8");
+});
+
+Reply Token(Account a) => Reply.Ok(st.NewToken(a)); // the login answers carry the raw token string, not JSON
+string Printed(string what, string account, string code) { Console.WriteLine($"{what} for {account}: {code}"); return code; }
+
+Api("/login/getImgCode", false, r =>
+{
+    string code = st.Issue(st.Captchas, r.S("accountNum") + "|" + r.I("verifyCodeType"), 4);
+    Printed("captcha", r.S("accountNum"), code);
+    return Reply.Ok(new { codeImg = Convert.ToBase64String(Png.Captcha(code)) });
+});
+// verifyCodeType: 0 register, 1 reset password, 3 sign in by code (FLoginByCode4K's regType).
+Api("/login/getVerifyCode", false, r =>
+{
+    string acc = r.S("accountNum"); int type = r.I("verifyCodeType");
+    if (!State.IsAccount(acc)) return Reply.Fail("手机号码或邮箱不正确");
+    if ((type == 0) == st.Accounts.ContainsKey(acc)) return Reply.Fail(type == 0 ? "该账号已注册" : "该账号未注册");
+    if (!st.Take(st.Captchas, acc + "|" + type, r.S("imgCode"), true)) return Reply.Fail("图形验证码错误或已过期");
+    Printed("code", acc, st.Issue(st.Codes, acc + "|" + type, 6));
+    return Reply.Ok();
+});
+Api("/login/regByCodePo", false, r =>
+{
+    string acc = r.S("accountNum"), pwd = r.S("accountPwd");
+    if (!State.IsAccount(acc)) return Reply.Fail("手机号码或邮箱不正确");
+    if (st.Accounts.ContainsKey(acc)) return Reply.Fail("该账号已注册");
+    if (string.IsNullOrEmpty(pwd) || pwd != r.S("verAccountPwd")) return Reply.Fail("请输入密码，两次输入的密码须一致");
+    if (!st.Take(st.Codes, acc + "|0", r.S("code"), false)) return Reply.Fail("验证码错误或已过期");
+    st.Accounts[acc] = new Account { Num = acc, Pwd = pwd, Id = st.Accounts.Count + 1, Nick = acc.Contains('@') ? acc[..acc.IndexOf('@')] : "用户" + acc[^4..] };
+    return Reply.Ok();
+});
+Api("/login/login", false, r =>
+    st.Accounts.TryGetValue(r.S("accountNum") ?? "", out var a) && a.Pwd == r.S("accountPwd") ? Token(a) : Reply.Fail("账号或密码错误"));
+Api("/login/loginByCode", false, r =>
+{
+    if (!st.Accounts.TryGetValue(r.S("accountNum") ?? "", out var a)) return Reply.Fail("该账号未注册");
+    return st.Take(st.Codes, a.Num + "|3", r.S("verifyCode"), false) ? Token(a) : Reply.Fail("验证码错误或已过期");
+});
+Api("/login/changePwd", false, r =>
+{
+    string pwd = r.S("accountPwd");
+    if (!st.Accounts.TryGetValue(r.S("accountNum") ?? "", out var a)) return Reply.Fail("该账号未注册");
+    if (string.IsNullOrEmpty(pwd) || pwd != r.S("verAccountPwd")) return Reply.Fail("请输入密码，两次输入的密码须一致");
+    if (!st.Take(st.Codes, a.Num + "|1", r.S("code"), false)) return Reply.Fail("验证码错误或已过期");
+    a.Pwd = pwd;
+    foreach (var t in st.Tokens.Where(t => t.Value.A == a).ToList()) st.Tokens.Remove(t.Key); // signed out everywhere
+    return Reply.Ok();
+});
+// QR sign-in: the QR holds a URL of this server; opening it (GET /qr/<state>) with an account and password confirms.
+Api("/login/createLoginQrcode", false, r =>
+{
+    string state = Guid.NewGuid().ToString("N");
+    st.Qrs[state] = new Qr { Until = DateTime.UtcNow.AddMinutes(st.CodeMinutes) };
+    byte[] png = PngByteQRCodeHelper.GetQRCode(r.Base + "qr/" + state, QRCodeGenerator.ECCLevel.M, 6);
+    return Reply.Ok(new { state, imgBase64 = Convert.ToBase64String(png) });
+});
+// qrcodeStatus: 0 waiting, 1 expired, 2 confirmed (with the token), 3 cancelled.
+Api("/login/pcQrcodeLogin", false, r =>
+{
+    string state = r.S("state") ?? "";
+    if (!st.Qrs.TryGetValue(state, out var q) || q.Until < DateTime.UtcNow) return Reply.Ok(new { qrcodeStatus = 1 });
+    if (q.Cancelled || q.User != null) st.Qrs.Remove(state);
+    return Reply.Ok(q.Cancelled ? new { qrcodeStatus = 3, token = (string)null } : q.User != null ? new { qrcodeStatus = 2, token = st.NewToken(q.User) } : new { qrcodeStatus = 0, token = (string)null });
+});
+app.MapGet("/qr/{state}", (string state, string account, string pwd, string cancel) =>
+{
+    string text;
+    lock (st)
+        if (!st.Qrs.TryGetValue(state, out var q) || q.Until < DateTime.UtcNow) text = "二维码已过期";
+        else if (cancel != null) { q.Cancelled = true; text = "已取消登录"; }
+        else if (account != null && st.Accounts.TryGetValue(account, out var a) && a.Pwd == pwd) { q.User = a; text = "已确认登录，请回到电脑端"; }
+        else text = (account != null ? "账号或密码错误<br>" : "") + "<form>账号 <input name=account><br>密码 <input name=pwd type=password><br><button>确认登录</button> <a href=?cancel=1>取消</a></form>";
+    return Results.Content($"<html><meta charset=utf-8><body>{text}</body></html>", "text/html; charset=utf-8");
+});
+
+Api("/meInfo/getMeInfo", true, r => Reply.Ok(new
+{
+    accountNum = r.User.Num, accountTyp = "1", balance = r.User.Balance, balanceStr = r.User.Balance.ToString("0.##"),
+    consumerId = r.User.Id, consumerType = 1, nickname = r.User.Nick, regionCode = r.User.Region, setmealCnt = 0, setmealSurplusMin = 0,
+}));
+Api("/meInfo/getAzureVoiceRegionList", true, r =>
+    Reply.Ok(Data.Regions.Select(x => new { defaultRegion = x.Code == Data.DefaultRegion ? 1 : 0, description = x.Description, regionCode = x.Code, regionExplain = x.Explain })));
+Api("/meInfo/updateRegionCode", true, r =>
+{
+    string code = r.S("regionCode");
+    if (!Data.Regions.Any(x => x.Code == code)) return Reply.Fail("不支持的区域");
+    r.User.Region = code;
+    return Reply.Ok();
+});
+// languageType: 11 (and 1, 6) speech languages as locales; 12 (and 2, 3, 4) text languages.
+Api("/transLangue/getLanguageList", true, r => Reply.Ok(r.I("languageType") switch
+{
+    1 or 6 or 11 => Data.Langs.Select(l => new { languageCode = l.Locale, languageName = l.LocaleName, languageInitial = l.Initial }).ToList(),
+    2 or 3 or 4 or 12 => Data.Langs.Select(l => new { languageCode = l.Text, languageName = l.TextName, languageInitial = l.Initial }).ToList(),
+    _ => [],
+}));
+// Swaps the pair: the new source is the speech language of the old target, and the other way round.
+Api("/transLangue/switchLanguage", true, r =>
+{
+    var from = Data.Langs.FirstOrDefault(l => l.Text == r.S("toCode"));
+    var to = Data.Langs.FirstOrDefault(l => l.Locale == r.S("fromCode"));
+    if (from == null || to == null) return Reply.Fail("该语言不支持互换");
+    return Reply.Ok(new { fromCode = from.Locale, fromCodeName = from.LocaleName, toCode = to.Text, toCodeName = to.TextName });
+});
+Api("/expense/getExpenseListForWin", true, r => Reply.Ok(Data.Tariffs.Select(t => new { costType = t.Type, title = t.Title, explains = t.Explains })));
+Api("/cost/getRechargeDetailList", true, r =>
+{
+    int num = Math.Max(1, r.I("pageNum")), size = r.I("pageSize") > 0 ? r.I("pageSize") : 10;
+    var list = r.User.Recharges.OrderByDescending(x => x.Time).Skip((num - 1) * size).Take(size).Select(x => new
+    {
+        balanceStr = x.Balance.ToString("0.##"), createTime = x.Time.ToString(), rechargeId = x.Id, rechargeMoneyStr = x.Points.ToString("0.##"),
+        createTimeStr = DateTimeOffset.FromUnixTimeMilliseconds(x.Time).ToOffset(TimeSpan.FromHours(8)).ToString("yyyy-MM-dd HH:mm:ss"),
+        rechargeType = x.Type, rechargeTypeStr = x.TypeStr, recharStuas = "充值成功",
+    });
+    return Reply.Ok(new { list, total = r.User.Recharges.Count, pageSize = size });
+});
+
+Api("/system/getBanner", false, r => Reply.Ok(new[] { new { bannerFlag = "1", imgUrl = r.Base + "banner.png", title = "文档翻译", toUrl = r.Base + "banner.png" } }));
+app.MapGet("/banner.png", () => Results.Bytes(Png.Banner(), "image/png"));
+Api("/system/chkAppUpd", false, r =>
+{
+    string last = cfg["Backend:AppVersion"];
+    return Reply.Ok(new
+    {
+        isShowActivationCode = "0", isShowInternalPurchase = "0", isShowDocumentTranslate = 1, isShowvoiceTranslate = 1, lastVer = last,
+        updateFlag = last == r.S("appVer") ? "0" : "1", updateType = "0", url = cfg["Backend:AppUrl"], verExplain = "",
+    });
+});
+Api("/system/errLog", false, r =>
+{
+    Console.WriteLine($"errLog {r.S("className")}: {r.S("exceptionMsg")} ({r.S("requestUri")})");
+    return Reply.Ok();
+});
+
+app.Run();
+
+record Reply(string Code, string Message, string Plain)
+{
+    public static Reply Ok(object payload = null) => new("SUCCESS", "成功", payload as string ?? Envelope.Json(payload ?? new { }));
+    public static Reply Fail(string message, string code = "DIA001") => new(code, message, null);
+}
+
+record Req(JsonElement P, Account User, string Base)
+{
+    JsonElement? Get(string n) => P.ValueKind == JsonValueKind.Object && P.TryGetProperty(n, out var v) ? v : null;
+    public string S(string n) => Get(n) is { ValueKind: JsonValueKind.String } v ? v.GetString() : null;
+    public int I(string n) => Get(n) is { ValueKind: JsonValueKind.Number } v ? v.GetInt32() : 0;
+}
+
+// AES-CBC-PKCS7 with the UTF-8 key and IV strings, hex text (lowercase out, either case in); lowercase MD5 of the UTF-8 text.
+class Envelope(string key, string iv)
+{
+    static readonly JsonSerializerOptions Js = new() { Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping };
+    public static string Json(object o) => JsonSerializer.Serialize(o, Js);
+    public static string Md5(string s) => Convert.ToHexStringLower(MD5.HashData(Encoding.UTF8.GetBytes(s)));
+    Aes Make() { var a = Aes.Create(); a.Key = Encoding.UTF8.GetBytes(key); return a; }
+    public string Encrypt(string s) { using var a = Make(); return Convert.ToHexStringLower(a.EncryptCbc(Encoding.UTF8.GetBytes(s), Encoding.UTF8.GetBytes(iv))); }
+    public string Decrypt(string hex) { using var a = Make(); return Encoding.UTF8.GetString(a.DecryptCbc(Convert.FromHexString(hex), Encoding.UTF8.GetBytes(iv))); }
+}
+
+class Account { public string Num, Pwd, Nick, Region = Data.DefaultRegion; public int Id; public decimal Balance { get; set; } public List<Recharge> Recharges = []; }
+record Recharge(int Id, long Time, int Type, string TypeStr, decimal Points, decimal Balance);
+class Qr { public DateTime Until; public Account User; public bool Cancelled; }
+
+class State
+{
+    public int TokenDays, CodeMinutes;
+    public Dictionary<string, Account> Accounts = [];
+    public Dictionary<string, (Account A, DateTime Until)> Tokens = [];
+    public Dictionary<string, (string Code, DateTime Until)> Captchas = [], Codes = [];
+    public Dictionary<string, Qr> Qrs = [];
+
+    public Account User(string tk) => tk != null && Tokens.TryGetValue(tk, out var t) && t.Until > DateTime.UtcNow ? t.A : null;
+    public string NewToken(Account a) { string t = Guid.NewGuid().ToString("N"); Tokens[t] = (a, DateTime.UtcNow.AddDays(TokenDays)); return t; }
+    public string Issue(Dictionary<string, (string, DateTime)> d, string key, int digits)
+    {
+        string code = RandomNumberGenerator.GetInt32((int)Math.Pow(10, digits)).ToString("D" + digits);
+        d[key] = (code, DateTime.UtcNow.AddMinutes(CodeMinutes));
+        return code;
+    }
+    // A code is good once, until it expires; a captcha is used up by any attempt.
+    public bool Take(Dictionary<string, (string Code, DateTime Until)> d, string key, string code, bool anyAttempt)
+    {
+        bool ok = d.TryGetValue(key, out var c) && c.Until > DateTime.UtcNow && c.Code == code?.Trim();
+        if (ok || anyAttempt) d.Remove(key);
+        return ok;
+    }
+    // The client's own rule (IsMatchUistls.isPhoneEnmil): an e-mail address, or 11 digits starting with 1.
+    public static bool IsAccount(string s) => s != null && (s.Contains('@') ? Regex.IsMatch(s, @"^[\w.+-]+@[\w-]+(\.[\w-]+)+$") : Regex.IsMatch(s, "^1[0-9]{10}$"));
+}
+
+static class Data
+{
+    public record Lang(string Locale, string LocaleName, string Text, string TextName, string Initial);
+    public static readonly Lang[] Langs =
+    [
+        new("zh-CN", "中文(普通话)", "zh-Hans", "中文(简体)", "Z"), new("zh-TW", "中文(台湾普通话)", "zh-Hant", "中文(繁体)", "Z"),
+        new("en-US", "英语(美国)", "en", "英语", "Y"), new("ja-JP", "日语(日本)", "ja", "日语", "R"), new("ko-KR", "韩语(韩国)", "ko", "韩语", "H"),
+        new("fr-FR", "法语(法国)", "fr", "法语", "F"), new("de-DE", "德语(德国)", "de", "德语", "D"), new("es-ES", "西班牙语(西班牙)", "es", "西班牙语", "X"),
+        new("ru-RU", "俄语(俄罗斯)", "ru", "俄语", "E"),
+    ];
+    // Speech regions, by the codes of GetMeInfoVo.regionCode.
+    public const string DefaultRegion = "0";
+    public static readonly (string Code, string Explain, string Description)[] Regions =
+    [
+        ("0", "中国大陆", "适合在中国大陆使用"), ("1", "韩国", "适合在韩国及日本使用"), ("2", "德国", "适合在德国使用"), ("3", "印度", "适合在南亚使用"),
+        ("4", "欧洲", "适合在欧洲使用"), ("5", "美国", "适合在北美使用"), ("6", "新加坡", "适合在东南亚及澳洲使用"),
+    ];
+    // Tariffs by costType: 11 高精版, 7 普通版, 8 低价版, 5 识别版, 21 文档翻译, 9 音频转写.
+    public static readonly (int Type, string Title, string Explains)[] Tariffs =
+    [
+        (11, "高精版同传", "3点/分钟，识别与翻译最准确"), (7, "普通版同传", "2点/分钟，识别准确，翻译流畅"), (8, "低价版同传", "1点/分钟，经济实惠"),
+        (5, "识别版", "0.5点/分钟，只识别不翻译"), (21, "文档翻译", "0.1点/千字，保留原文排版"), (9, "音频转写", "1点/分钟，音频文件转写并翻译"),
+    ];
+}
