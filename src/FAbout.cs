@@ -54,18 +54,7 @@ namespace cylanex
         {
             try
             {
-                RequestPo<ChkAppUpdPo> o = new RequestPo<ChkAppUpdPo>();
-                ChkAppUpdPo n = new ChkAppUpdPo();
-                string n_json = JsonConvert.SerializeObject(n);
-                o.dt = SymmetryEncrypt.Encrypt(n_json);
-                o.m5 = SymmetryEncrypt.GetMD5(n_json);
-                o.dtOrg.Add(n);
-                string json = Regex.Replace(JsonConvert.SerializeObject(o).ToString(), @"[\[\]']+", "");
-                if (qjbl.isDevType == 2)
-                {
-                    json = HttpHelper.DatajObjectstr(o);
-                }
-                var ret = JsonConvert.DeserializeObject<ApiChkAppReulst>(HttpHelper.PostXmlResponse(ApiHttpHelper.getChkAppUpd, json));
+                var ret = CheckVersion.Post();
                 if (ApiEnum.成功.Equals(ret.code))
                 {
                     string a = SymmetryEncrypt.Decrypt(ret.dt);

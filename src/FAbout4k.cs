@@ -50,18 +50,7 @@ namespace cylanex
         {
             try
             {
-                RequestPo<ChkAppUpdPo> task = new RequestPo<ChkAppUpdPo>();
-                ChkAppUpdPo cp = new ChkAppUpdPo();
-                string objectstr = Newtonsoft.Json.JsonConvert.SerializeObject(cp);
-                task.dt = SymmetryEncrypt.Encrypt(objectstr);
-                task.m5 = SymmetryEncrypt.GetMD5(objectstr);
-                task.dtOrg.Add(cp);
-                string data = Regex.Replace(Newtonsoft.Json.JsonConvert.SerializeObject(task).ToString(), @"[\[\]']+", "");
-                if (qjbl.isDevType == 2)
-                {
-                    data = HttpHelper.DatajObjectstr(task);
-                }
-                ApiChkAppReulst obj = Newtonsoft.Json.JsonConvert.DeserializeObject<ApiChkAppReulst>(HttpHelper.PostXmlResponse(ApiHttpHelper.getChkAppUpd, data));
+                ApiChkAppReulst obj = CheckVersion.Post();
                 if (ApiEnum.成功.Equals(obj.code))
                 {
                     var jiem = SymmetryEncrypt.Decrypt(obj.dt);
