@@ -173,7 +173,7 @@ namespace cylanex
             if (value)
             {
                 cylanex.Untils.TranSlationUitils.XunFu(uiButton1, uiButton2, uiFlowLayoutPanel1, uiComboBox1, uiComboBox2, uiLabel1, uiLabel2, uiLabel3, uiLabel4, uiLabel5, uiSwitch1, uiImageButton3, uiImageButton1);
-                FMain4k.fMain.GjfyShow();
+                if (cylanex.Untils.GetScreedSize.GetSize()) FMain4k.fMain.GjfyShow(); else FMain.fMain.GjfyShow();
                 cylanex.Untils.TranSlationUitils.ShowToolTip(uiButton1, uiImageButton3, uiImageButton1, uiToolTip1);
 
             }
@@ -241,7 +241,7 @@ namespace cylanex
             if (this.Tag != null)
             {
                 this.BackColor = Color.White;
-                this.Size = new Size(1792, 1274);
+                this.Size = cylanex.Untils.GetScreedSize.GetSize() ? new Size(1792, 1274) : new Size(896, 637);
                 cylanex.Untils.TranSlationUitils.FanHui(uiButton1, uiButton2, uiFlowLayoutPanel1, uiComboBox1, uiComboBox2, uiLabel1, uiLabel2, uiLabel3, uiLabel4, uiLabel5, uiSwitch1, uiImageButton3, uiImageButton1);
 
                 this.TopLevel = false;
