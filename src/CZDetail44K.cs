@@ -58,8 +58,8 @@ namespace cylanex {
             this.uiComboBox1.Items.Add("10 条/页".Mu());
             this.uiComboBox1.Items.Add("20 条/页".Mu());
             this.uiComboBox1.Items.Add("50 条/页".Mu());
-            // This header font, 24 pt, replaces the 21 pt set in InitializeComponent.
-            this.uiDataGridView1.ColumnHeadersDefaultCellStyle.Font=new Font("微软雅黑",24F,FontStyle.Regular);
+            // This header font, 12 pt, replaces the 10.5 pt set in InitializeComponent.
+            this.uiDataGridView1.ColumnHeadersDefaultCellStyle.Font=new Font("微软雅黑",12F,FontStyle.Regular);
             this.uiComboBox1.SelectedIndex = 0;
         }
         
@@ -258,7 +258,7 @@ namespace cylanex {
             this.uiDataGridView1.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
             dataGridViewCellStyle2.Alignment = DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle2.BackColor = Color.White;
-            dataGridViewCellStyle2.Font = new Font("微软雅黑", 21F);
+            dataGridViewCellStyle2.Font = new Font("微软雅黑", 10.5F);
             dataGridViewCellStyle2.ForeColor = Color.Black;
             dataGridViewCellStyle2.SelectionBackColor = Color.White;
             dataGridViewCellStyle2.SelectionForeColor = Color.Black;
@@ -268,7 +268,7 @@ namespace cylanex {
             this.uiDataGridView1.Columns.AddRange(new DataGridViewColumn[] { this.Column1, this.Column2, this.Column3, this.Column4 });
             dataGridViewCellStyle3.Alignment = DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle3.BackColor = SystemColors.Window;
-            dataGridViewCellStyle3.Font = new Font("微软雅黑", 21F);
+            dataGridViewCellStyle3.Font = new Font("微软雅黑", 10.5F);
             dataGridViewCellStyle3.ForeColor = Color.FromArgb(48, 48, 48);
             dataGridViewCellStyle3.SelectionBackColor = Color.FromArgb(214, 235, 255);
             dataGridViewCellStyle3.SelectionForeColor = Color.Black;
@@ -279,7 +279,7 @@ namespace cylanex {
             this.uiDataGridView1.Name = "uiDataGridView1";
             dataGridViewCellStyle4.Alignment = DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle4.BackColor = Color.FromArgb(0xeb, 0xf3, 0xff);
-            dataGridViewCellStyle4.Font = new Font("微软雅黑", 24F);
+            dataGridViewCellStyle4.Font = new Font("微软雅黑", 12F);
             dataGridViewCellStyle4.ForeColor = Color.FromArgb(0x30, 0x30, 0x30);
             dataGridViewCellStyle4.SelectionBackColor = Color.FromArgb(80, 160, 0xff);
             dataGridViewCellStyle4.SelectionForeColor = Color.White;
@@ -287,12 +287,12 @@ namespace cylanex {
             this.uiDataGridView1.RowHeadersDefaultCellStyle = dataGridViewCellStyle4;
             this.uiDataGridView1.RowHeadersVisible = false;
             dataGridViewCellStyle5.BackColor = Color.White;
-            dataGridViewCellStyle5.Font = new Font("微软雅黑", 21F);
+            dataGridViewCellStyle5.Font = new Font("微软雅黑", 10.5F);
             dataGridViewCellStyle5.ForeColor = Color.Black;
             dataGridViewCellStyle5.SelectionBackColor = Color.FromArgb(214, 235, 255);
             dataGridViewCellStyle5.SelectionForeColor = Color.Black;
             this.uiDataGridView1.RowsDefaultCellStyle = dataGridViewCellStyle5;
-            this.uiDataGridView1.RowTemplate.Height = 0x54;
+            this.uiDataGridView1.RowTemplate.Height = 0x2a;
             this.uiDataGridView1.ScrollBarRectColor = Color.FromArgb(80, 160, 0xff);
             this.uiDataGridView1.SelectedIndex = -1;
             this.uiDataGridView1.SelectionMode = DataGridViewSelectionMode.FullRowSelect;

@@ -248,7 +248,7 @@ namespace cylanex
             if (QtLang.SysReadLang() == "en")
             {
                 // English text needs this fixed position for the recovery link.
-                uiLinkLabel2.Location = new Point(460, 895);
+                uiLinkLabel2.Location = new Point(230, 447);
             }
         }
 

@@ -99,12 +99,12 @@ namespace cylanex
             // explanation labels move; titles and icons stay where the designer put them.
             if (QtLang.SysReadLang() == "en")
             {
-                uiLabel3.Location = new System.Drawing.Point(1300, 96);
-                uiLabel4.Location = new System.Drawing.Point(1300, 228);
-                uiLabel7.Location = new System.Drawing.Point(1300, 356);
-                uiLabel10.Location = new System.Drawing.Point(1300, 480);
-                uiLabel13.Location = new System.Drawing.Point(1360,610);
-                uiLabel16.Location = new System.Drawing.Point(1440, 742);
+                uiLabel3.Location = new System.Drawing.Point(92, 54);
+                uiLabel4.Location = new System.Drawing.Point(92, 148);
+                uiLabel7.Location = new System.Drawing.Point(92, 242);
+                uiLabel10.Location = new System.Drawing.Point(92, 336);
+                uiLabel13.Location = new System.Drawing.Point(92, 430);
+                uiLabel16.Location = new System.Drawing.Point(92, 524);
             }
         }
         /// <summary>
