@@ -19,6 +19,16 @@ namespace cylanex.Untils {
                 return defaultInstance;
             }
         }
+
+        /// <summary>
+        /// Every setting is set again before saving, so one still at its default is saved with that value, not empty.
+        /// </summary>
+        public override void Save() {
+            foreach (global::System.Configuration.SettingsProperty property in Properties) {
+                this[property.Name] = this[property.Name];
+            }
+            base.Save();
+        }
         
         /// <summary>
         /// User-scoped settings are saved per Windows user when Save is called; until then changes
