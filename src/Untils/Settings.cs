@@ -21,11 +21,11 @@ namespace cylanex.Untils {
         }
 
         /// <summary>
-        /// Every setting is set again before saving, so one still at its default is saved with that value, not empty.
+        /// Every text setting is set again before saving, so one still at its default is saved with that value, not empty.
         /// </summary>
         public override void Save() {
             foreach (global::System.Configuration.SettingsProperty property in Properties) {
-                this[property.Name] = this[property.Name];
+                if (property.PropertyType == typeof(string)) this[property.Name] = this[property.Name];
             }
             base.Save();
         }
