@@ -246,8 +246,8 @@ namespace cylanex.Untils
                         // The cast assumes ProductName is stored as a string value.
                         return (string)productName;
                     }
-                    else
-                        return "未知";
+                    else // no registry (Mono on Linux): the OS name, as HttpClient there sends only ASCII header values (PostFile)
+                        return Environment.OSVersion.Platform == PlatformID.Unix ? Environment.OSVersion.VersionString : "未知";
                 }
             }
         }

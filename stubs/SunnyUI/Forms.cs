@@ -143,6 +143,8 @@ namespace Sunny.UI
             Init();
         }
 
+        public void ShowSuccessTip(string text, int delay = 1000, bool floating = true) => Tip.Show(this, text, delay, Color.FromArgb(110, 190, 40));
+        public void ShowWarningTip(string text, int delay = 1000, bool floating = true) => Tip.Show(this, text, delay, Color.FromArgb(220, 155, 40));
         public void ShowErrorTip(string text, int delay = 1000, bool floating = true) => Tip.Show(this, text, delay, Color.FromArgb(230, 80, 80));
     }
 

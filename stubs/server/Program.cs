@@ -173,6 +173,13 @@ Api("/system/errLog", false, r =>
     Console.WriteLine($"errLog {r.S("className")}: {r.S("exceptionMsg")} ({r.S("requestUri")})");
     return Reply.Ok();
 });
+Documents.Map(app, Api, st);
+// A test's own call, not the client's: credits points to an account (as a paid recharge would, without its record).
+app.MapGet("/test/points", (string account, decimal points) =>
+{
+    lock (st) if (st.Accounts.TryGetValue(account, out var a)) { a.Balance += points; return Results.Text(a.Balance.ToString("0.##")); }
+    return Results.NotFound();
+});
 
 app.Run();
 
