@@ -24,7 +24,7 @@ namespace cylanex
     {
         public static FLoginByCode4K fLoginByCode;
         /// <summary>
-        /// Set only by the login button. While it is false, closing the window calls
+        /// Set by the login button and the switch to password login. While it is false, closing the window calls
         /// LgoinService.CloseFmain().
         /// </summary>
         private bool isCloseMethodUsed;
@@ -81,6 +81,8 @@ namespace cylanex
             {
                 new FLogin4K().ShowDialog();
             }
+            // Switching is not closing: the hidden main window stays for the password login.
+            isCloseMethodUsed = true;
             Close();
         }
 
@@ -124,6 +126,8 @@ namespace cylanex
             {
                 Environment.Exit(0);
             }
+            // A switch counts once: the window switched to decides again when it closes.
+            qjbl.isyzmdl = 0;
         }
 
         private void uiLinkLabel1_Click(object sender, EventArgs e)
@@ -390,6 +394,8 @@ namespace cylanex
             this.uiLabel4.Name = "uiLabel4";
             this.uiLabel4.Style = UIStyle.Custom;
             this.uiLabel4.StyleCustomMode = true;
+            this.uiLabel4.Cursor = Cursors.Hand;
+            this.uiLabel4.Click += new EventHandler(this.pictureBox2_Click);
             // 
             // uiCheckBox1
             // 

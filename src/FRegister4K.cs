@@ -1,15 +1,93 @@
+using lanmelia.ApiHttp.Uitis;
+using MultiLangDll;
+using Newtonsoft.Json;
+using cylanex.ApiHttp;
+using cylanex.EnumHelper;
+using cylanex.Model;
+using cylanex.Untils;
 using Sunny.UI;
+using System;
 
 namespace cylanex
 {
-    // Placeholder until its own issue: only the members its callers use.
-    public class FRegister4K : UIForm
+    /// <summary>
+    /// Registration with a verification code (login/regByCodePo).
+    /// </summary>
+    public partial class FRegister4K : UIForm
     {
         public static FRegister4K register;
 
         public FRegister4K()
         {
+            InitializeComponent();
+            CheckForIllegalCrossThreadCalls = false;
             register = this;
+            base.AcceptButton = uiButton1;
+            // As in FLoginByCode4K: while a countdown runs, the get-code button starts disabled.
+            uiButton2.Enabled = qjbl.second == 60;
+            uiTextBox1.Watermark = "手机号/邮箱".Mu();
+            uiTextBox2.Watermark = "验证码".Mu();
+            uiTextBox3.Watermark = "密码".Mu();
+            uiTextBox4.Watermark = "确认密码".Mu();
+        }
+
+        private void uiButton2_Click(object sender, EventArgs e)
+        {
+            ForgetPwd4K.rgetPwd = null;
+            register = this;
+            FRequestCode4K.ShowFor(this, uiTextBox1.Text, uiButton2, 0);
+        }
+
+        private void uiButton1_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (uiTextBox1.Text == "" || uiTextBox2.Text == "" || uiTextBox3.Text == "")
+                {
+                    ShowWarningTip("请输入账号、验证码和密码！".Mu(), 1000, true);
+                }
+                else if (!uiTextBox1.Text.isPhoneEnmil())
+                {
+                    ShowWarningTip("手机号码或邮箱不正确!".Mu(), 1000, true);
+                }
+                else if (uiTextBox3.Text != uiTextBox4.Text)
+                {
+                    ShowWarningTip("两次输入的密码不一致!".Mu(), 1000, true);
+                }
+                else if (!uiCheckBox1.Checked)
+                {
+                    ShowWarningTip("请先勾选用户协议!".Mu(), 1000, true);
+                }
+                else
+                {
+                    RegByCodePo po = new RegByCodePo { accountNum = uiTextBox1.Text, code = uiTextBox2.Text, accountPwd = uiTextBox3.Text, verAccountPwd = uiTextBox4.Text };
+                    ApiResult apiResult = JsonConvert.DeserializeObject<ApiResult>(HttpHelper.PostXmlResponse(ApiHttpHelper.RegByCodePo, FRequestCode4K.Body(po)));
+                    if (ApiEnum.成功.Equals(apiResult.code))
+                    {
+                        ShowSuccessTip("注册成功".Mu(), 1000, true);
+                        Close();
+                    }
+                    else
+                    {
+                        ShowErrorTip(apiResult.message, 1000, true);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                HttpErrorLog.HttpPostErrLog(nameof(uiButton1_Click), ex.Message, ApiHttpHelper.RegByCodePo);
+                Log4net.WriteLog("注册".Mu(), ex);
+            }
+        }
+
+        private void uiPanel2_Click(object sender, EventArgs e)
+        {
+            HttpUrlSkip.UrlSkip(qjbl.YongHuUrl);
+        }
+
+        private void uiPanel1_Click(object sender, EventArgs e)
+        {
+            HttpUrlSkip.UrlSkip(qjbl.YingSiUrl);
         }
     }
 }

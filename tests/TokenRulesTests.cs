@@ -27,6 +27,7 @@ namespace cylanex.Tests
             for (int i = 0; i < 100 && (FLogin4K.fLogin4k == null || !FLogin4K.fLogin4k.IsHandleCreated); i++) Thread.Sleep(50);
             FLogin4K login = FLogin4K.fLogin4k;
             Assert.NotNull(login);
+            qjbl.isyzmdl = 2; // closed as when switching windows: a login window closed without a login ends the program
             login.Invoke((System.Action)login.Close);
         }
     }

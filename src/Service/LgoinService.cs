@@ -67,14 +67,15 @@ namespace cylanex.Service
             {
                 if (FMain4k.fMain != null)
                 {
-                    FMain4k.fMain.ShowFMain();
+                    // The login windows run on their own thread; the main window is shown on its own.
+                    if (FMain4k.fMain.InvokeRequired) FMain4k.fMain.Invoke(new Action(FMain4k.fMain.ShowFMain)); else FMain4k.fMain.ShowFMain();
                 }
             }
             else
             {
                 if (FMain.fMain != null)
                 {
-                    FMain.fMain.ShowFMain();
+                    if (FMain.fMain.InvokeRequired) FMain.fMain.Invoke(new Action(FMain.fMain.ShowFMain)); else FMain.fMain.ShowFMain();
 
                 }
             }
@@ -137,6 +138,8 @@ namespace cylanex.Service
         {
             try
             {
+                // Logged out: closing the login window without logging in ends the program.
+                qjbl.dl = 0;
                 Settings.Default.zh = "";
                 Settings.Default.mima = "";
                 Settings.Default.token = "";

@@ -361,7 +361,9 @@ namespace Sunny.UI
         public int IntValue { get => int.TryParse(Text, out int v) ? v : 0; set => Text = value.ToString(); }
         public double DoubleValue { get => double.TryParse(Text, out double v) ? v : 0; set => Text = Type == UIEditType.Integer ? ((int)value).ToString() : value.ToString(); }
         public double Minimum { get; set; }
-        public string Watermark { get; set; }
+        string watermark;
+        /// <summary>Grey hint drawn over the box while it is empty.</summary>
+        public string Watermark { get => watermark; set { watermark = value; Invalidate(); } }
         public bool ShowText { get; set; }
         public ContentAlignment TextAlignment
         {
@@ -378,6 +380,13 @@ namespace Sunny.UI
         public Point ButtonSymbolOffset { get; set; }
         public UIStyle Style { get; set; }
         public bool StyleCustomMode { get; set; }
+
+        protected override void WndProc(ref Message m)
+        {
+            base.WndProc(ref m);
+            if (m.Msg == 0x000F && TextLength == 0 && !string.IsNullOrEmpty(watermark)) // WM_PAINT
+                using (Graphics g = CreateGraphics()) TextRenderer.DrawText(g, watermark, Font, ClientRectangle, Color.Gray, BackColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
+        }
     }
 
     public class UIRichTextBox : RichTextBox { }

@@ -93,7 +93,7 @@ Api("/login/createLoginQrcode", false, r =>
 {
     string state = Guid.NewGuid().ToString("N");
     st.Qrs[state] = new Qr { Until = DateTime.UtcNow.AddMinutes(st.CodeMinutes) };
-    byte[] png = PngByteQRCodeHelper.GetQRCode(r.Base + "qr/" + state, QRCodeGenerator.ECCLevel.M, 6);
+    byte[] png = PngByteQRCodeHelper.GetQRCode(Printed("qr", "sign-in", r.Base + "qr/" + state), QRCodeGenerator.ECCLevel.M, 6);
     return Reply.Ok(new { state, imgBase64 = Convert.ToBase64String(png) });
 });
 // qrcodeStatus: 0 waiting, 1 expired, 2 confirmed (with the token), 3 cancelled.
@@ -114,6 +114,10 @@ app.MapGet("/qr/{state}", (string state, string account, string pwd, string canc
         else text = (account != null ? "账号或密码错误<br>" : "") + "<form>账号 <input name=account><br>密码 <input name=pwd type=password><br><button>确认登录</button> <a href=?cancel=1>取消</a></form>";
     return Results.Content($"<html><meta charset=utf-8><body>{text}</body></html>", "text/html; charset=utf-8");
 });
+// The two documents under the client's H5Url (XieYi): yonghu.html the user agreement, yingshi.html the privacy policy.
+app.MapGet("/h5/{doc}", (string doc) => Data.Docs.TryGetValue(doc, out var d)
+    ? Results.Content($"<html><head><meta charset=utf-8><title>{d.Title}</title></head><body><h1>{d.Title}</h1>{string.Concat(d.Paragraphs.Select(p => $"<p>{p}</p>"))}</body></html>", "text/html; charset=utf-8")
+    : Results.NotFound());
 
 Api("/meInfo/getMeInfo", true, r => Reply.Ok(new
 {
@@ -255,6 +259,23 @@ static class Data
         ("0", "中国大陆", "适合在中国大陆使用"), ("1", "韩国", "适合在韩国及日本使用"), ("2", "德国", "适合在德国使用"), ("3", "印度", "适合在南亚使用"),
         ("4", "欧洲", "适合在欧洲使用"), ("5", "美国", "适合在北美使用"), ("6", "新加坡", "适合在东南亚及澳洲使用"),
     ];
+    public static readonly Dictionary<string, (string Title, string[] Paragraphs)> Docs = new()
+    {
+        ["yonghu.html"] = ("用户协议",
+        [
+            "本协议是您与本软件提供方之间关于使用本软件及相关服务的约定。注册或登录即表示您已阅读并同意本协议。",
+            "账号：您可使用手机号或邮箱注册，并通过密码、验证码或微信扫码登录。请妥善保管账号、密码和验证码。",
+            "服务与计费：同声传译、文档翻译和音频转写等服务按资费说明以点数或套餐计费，余额与记录可在个人中心查看。",
+            "使用规范：请勿利用本软件从事违法活动或干扰服务的正常运行。",
+        ]),
+        ["yingshi.html"] = ("隐私政策",
+        [
+            "本政策说明我们在您使用本软件时如何收集和使用信息。",
+            "我们收集的信息：账号（手机号或邮箱）；客户端版本、操作系统、设备 MAC 地址和 IP 地址等设备信息；充值与消费记录。",
+            "信息的用途：用于登录验证、计费、问题排查和服务改进。需要翻译的声音与文本仅用于完成翻译。",
+            "您可以在软件中退出登录；如需注销账号或查询个人信息，请联系我们。",
+        ]),
+    };
     // Tariffs by costType: 11 高精版, 7 普通版, 8 低价版, 5 识别版, 21 文档翻译, 9 音频转写.
     public static readonly (int Type, string Title, string Explains)[] Tariffs =
     [
