@@ -254,6 +254,7 @@ namespace cylanex.Untils {
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.SettingsSerializeAsAttribute(global::System.Configuration.SettingsSerializeAs.Binary)] // as Xml it cannot be read back (Image has no default constructor)
         public global::System.Drawing.Image ToXiang {
             get {
                 return ((global::System.Drawing.Image)(this["ToXiang"]));
@@ -275,19 +276,15 @@ namespace cylanex.Untils {
             }
         }
         
-        /// <summary>
-        /// The property name S2 maps to the key "s2"; renaming either side breaks reading saved
-        /// values.
-        /// </summary>
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string S2 {
             get {
-                return ((string)(this["s2"]));
+                return ((string)(this["S2"]));
             }
             set {
-                this["s2"] = value;
+                this["S2"] = value;
             }
         }
 

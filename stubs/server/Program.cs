@@ -169,9 +169,11 @@ Api("/system/chkAppUpd", false, r =>
     return Reply.Ok(new
     {
         isShowActivationCode = "0", isShowInternalPurchase = "0", isShowDocumentTranslate = 1, isShowvoiceTranslate = 1, lastVer = last,
-        updateFlag = last == r.S("appVer") ? "0" : "1", updateType = "0", url = cfg["Backend:AppUrl"], verExplain = "",
+        updateFlag = last == r.S("appVer") ? "0" : "1", updateType = "0", url = cfg["Backend:AppUrl"] is { Length: > 0 } u ? u : r.Base + "download/cylaNex.exe", verExplain = "",
     });
 });
+// The update that chkAppUpd points at: a small stand-in file.
+app.MapGet("/download/cylaNex.exe", () => Results.Bytes(Encoding.UTF8.GetBytes("cylaNex " + cfg["Backend:AppVersion"] + " (stand-in update)\n"), "application/octet-stream"));
 Api("/system/errLog", false, r =>
 {
     Console.WriteLine($"errLog {r.S("className")}: {r.S("exceptionMsg")} ({r.S("requestUri")})");
@@ -184,6 +186,17 @@ app.MapGet("/test/points", (string account, decimal points) =>
 {
     lock (st) if (st.Accounts.TryGetValue(account, out var a)) { a.Balance += points; return Results.Text(a.Balance.ToString("0.##")); }
     return Results.NotFound();
+});
+// A test's own call too: adds n point recharges to an account, its k-th record worth k points, one minute apart.
+app.MapGet("/test/recharge", (string account, int n) =>
+{
+    lock (st)
+    {
+        if (!st.Accounts.TryGetValue(account, out var a)) return Results.NotFound();
+        for (int i = 0, k = a.Recharges.Count + 1; i < n; i++, k++)
+            a.Recharges.Add(new Recharge(k, DateTimeOffset.UtcNow.AddMinutes(i - n).ToUnixTimeMilliseconds(), 1, "点数充值", k, a.Balance += k));
+        return Results.Text(a.Balance.ToString("0.##"));
+    }
 });
 
 app.Run();
