@@ -48,15 +48,13 @@ namespace cylanex
         /// <param name="e"></param>
         private void uiButton1_Click(object sender, EventArgs e)
         {
-            // PayZF runs to completion before the dialog opens, and the QR dialog is shown whether
-            // or not the request succeeded. On failure qjbl.ImgBase64 keeps whatever value it held
-            // before.
-            PayZF();
+            // The QR dialog opens only for an order the server made; a refusal shows its message.
+            if (!PayZF()) return;
             FPayQRCode fs = new FPayQRCode();
             fs.ShowDialog();
         }
 
-        private void PayZF()
+        private bool PayZF()
         {
             try
             {
@@ -90,18 +88,20 @@ namespace cylanex
                 {
                     ApiQrcodeVo model = JsonConvert.DeserializeObject<ApiQrcodeVo>(str);
 
-                    // qrcodeBase64 is stored only when the code equals ApiEnum.成功. Any other code
-                    // leaves qjbl.ImgBase64 unchanged and shows no message.
+                    // qrcodeBase64 is stored only when the code equals ApiEnum.成功.
                     if (ApiEnum.成功.Equals(model.code))
                     {
                         qjbl.ImgBase64 = model.dt.qrcodeBase64;
+                        return true;
                     }
+                    ShowErrorTip(model.message);
                 }
             }
             catch (Exception)
             {
                 ShowErrorTip("请求错误！".Mu(), 1000, true);
             }
+            return false;
         }
 
         #region 拼接动态按钮
@@ -534,8 +534,8 @@ namespace cylanex
         private void uiSymbolButton_Click(object sender, EventArgs e)
         {
             UIButton clickedButton = (UIButton)sender;
-            // Selected is set only on the clicked button. No code here clears Selected on
-            // previousButton.
+            // Only the clicked button stays selected, in every group.
+            foreach (UIButton button in uiPanel1.Controls.OfType<UIButton>()) button.Selected = false;
             clickedButton.Selected = true;
             if (previousButton != null)
             {

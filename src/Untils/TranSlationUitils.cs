@@ -867,8 +867,9 @@ namespace cylanex.Untils
                 }
                 // The language lists are cleared on logout; they must be filled again before
                 // StartTran casts SelectedItem.
-                uiComboBox1.DataSource = null;
-                uiComboBox2.DataSource = null;
+                // Null until a live page has started a translation.
+                if (uiComboBox1 != null) uiComboBox1.DataSource = null;
+                if (uiComboBox2 != null) uiComboBox2.DataSource = null;
                 LgoinService.ExitLogin();
             }
             catch (Exception ex)

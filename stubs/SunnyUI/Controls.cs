@@ -189,7 +189,7 @@ namespace Sunny.UI
         public Color FillSelectedColor { get => fillSel; set { fillSel = value; Apply(); } }
         public Color FillHoverColor { get => fillHover; set { fillHover = value; Apply(); } }
         public Color FillPressColor { get => fillPress; set { fillPress = value; Apply(); } }
-        public override Color ForeColor { get => fore; set { fore = value; Apply(); } }
+        public override Color ForeColor { get => base.ForeColor; set { fore = value; Apply(); } } // as shown: ForeSelectedColor while Selected
         public Color ForeSelectedColor { get => foreSel; set { foreSel = value; Apply(); } }
         public Color RectColor { get => rect; set { rect = value; Apply(); } }
         public Color RectSelectedColor { get => rectSel; set { rectSel = value; Apply(); } }

@@ -88,7 +88,7 @@ static class Documents
             if (d == null) return Reply.Fail("记录不存在");
             if (d.Status != 0) return Reply.Fail("该文档已开始翻译");
             if (r.User.Balance < d.Price) return Reply.Fail($"余额不足：本文档共 {d.Chars} 字，需 {d.Price:0.##} 点，当前余额 {r.User.Balance:0.##} 点");
-            r.User.Balance -= d.Price;
+            r.User.Spend(21, "文档翻译 " + d.Name, d.Price);
             string text = new UTF8Encoding(false).GetString(d.Data).TrimStart('\uFEFF');
             d.Out = Encoding.UTF8.GetBytes(string.Join("\n", text.Split('\n').Select(l => l.Trim() == "" ? l : $"[{d.Tgt}] " + l)));
             d.OutKey = Guid.NewGuid().ToString("N");

@@ -1,4 +1,4 @@
-// Stand-in for the translation client's backend (qjbl.Https): the account and settings calls, with the real envelope.
+// Stand-in for the translation client's backend (qjbl.Https) and payment service (qjbl.HttpsPay): the account, settings, balance and payment calls, with the real envelope.
 using System.Security.Cryptography;
 using System.Text;
 using System.Text.Encodings.Web;
@@ -122,7 +122,12 @@ app.MapGet("/h5/{doc}", (string doc) => Data.Docs.TryGetValue(doc, out var d)
 Api("/meInfo/getMeInfo", true, r => Reply.Ok(new
 {
     accountNum = r.User.Num, accountTyp = "1", balance = r.User.Balance, balanceStr = r.User.Balance.ToString("0.##"),
-    consumerId = r.User.Id, consumerType = 1, nickname = r.User.Nick, regionCode = r.User.Region, setmealCnt = 0, setmealSurplusMin = 0,
+    consumerId = r.User.Id, consumerType = 1, nickname = r.User.Nick, regionCode = r.User.Region, setmealCnt = r.User.HeldNow().Count(), setmealSurplusMin = r.User.HeldNow().Sum(h => h.Minutes),
+}));
+// The packages still held: not expired, minutes left.
+Api("/meInfo/getMeSetmealList", true, r => Reply.Ok(new
+{
+    list = r.User.HeldNow().Select(h => new { setmealName = h.Name, icon = "", endDate = h.Until.ToOffset(TimeSpan.FromHours(8)).ToString("yyyy-MM-dd HH:mm"), surplusDurationStr = $"{h.Minutes / 60}小时{h.Minutes % 60}分钟" }),
 }));
 Api("/meInfo/getAzureVoiceRegionList", true, r =>
     Reply.Ok(Data.Regions.Select(x => new { defaultRegion = x.Code == Data.DefaultRegion ? 1 : 0, description = x.Description, regionCode = x.Code, regionExplain = x.Explain })));
@@ -152,13 +157,123 @@ Api("/expense/getExpenseListForWin", true, r => Reply.Ok(Data.Tariffs.Select(t =
 Api("/cost/getRechargeDetailList", true, r =>
 {
     int num = Math.Max(1, r.I("pageNum")), size = r.I("pageSize") > 0 ? r.I("pageSize") : 10;
-    var list = r.User.Recharges.OrderByDescending(x => x.Time).Skip((num - 1) * size).Take(size).Select(x => new
+    var list = r.User.Recharges.OrderByDescending(x => x.Id).Skip((num - 1) * size).Take(size).Select(x => new
     {
-        balanceStr = x.Balance.ToString("0.##"), createTime = x.Time.ToString(), rechargeId = x.Id, rechargeMoneyStr = x.Points.ToString("0.##"),
+        balanceStr = x.Balance.ToString("0.##"), createTime = x.Time.ToString(), rechargeId = x.Id, rechargeMoneyStr = x.MoneyStr,
         createTimeStr = DateTimeOffset.FromUnixTimeMilliseconds(x.Time).ToOffset(TimeSpan.FromHours(8)).ToString("yyyy-MM-dd HH:mm:ss"),
         rechargeType = x.Type, rechargeTypeStr = x.TypeStr, recharStuas = "充值成功",
     });
     return Reply.Ok(new { list, total = r.User.Recharges.Count, pageSize = size });
+});
+// Consumption records, newest first (added by the calls that charge the balance).
+Api("/cost/getExpendDetailList", true, r =>
+{
+    int num = Math.Max(1, r.I("pageNum")), size = r.I("pageSize") > 0 ? r.I("pageSize") : 10;
+    string T(long ms) => DateTimeOffset.FromUnixTimeMilliseconds(ms).ToOffset(TimeSpan.FromHours(8)).ToString("yyyy-MM-dd HH:mm:ss");
+    var list = r.User.Expends.OrderByDescending(x => x.Id).Skip((num - 1) * size).Take(size).Select(x => new
+    {
+        consumeMoneyStr = x.Points.ToString("0.##") + "点", costType = x.CostType, orderId = x.Id, orderName = x.Name, orderNum = x.Num,
+        startDate = T(x.Start), endDate = T(x.End), translateTime = $"{(x.End - x.Start) / 60000}分{(x.End - x.Start) / 1000 % 60}秒",
+    });
+    return Reply.Ok(new { list, total = r.User.Expends.Count, pageNum = num, pageSize = size, pages = (r.User.Expends.Count + size - 1) / size });
+});
+// Recharge cards (卡密): the stand-in sells none, so it knows only the cards a test issued (POST /test/card).
+Api("/cost/chkCardRecharge", true, r => st.Card(r.S("cardNum"), r.S("trxNum")) is { } c ? Reply.Ok(new { balance = c.Points, balanceStr = c.Points.ToString("0.##") }) : Reply.Fail("卡号或卡密错误"));
+Api("/cost/cardRecharge", true, r =>
+{
+    if (st.Card(r.S("cardNum"), r.S("trxNum")) is not { } c) return Reply.Fail("卡号或卡密错误");
+    st.Cards.Remove(c.Num);
+    r.User.Recharge(3, "卡密充值", c.Points.ToString("0.##") + "点", c.Points);
+    return Reply.Ok(new { balance = r.User.Balance, balanceStr = r.User.Balance.ToString("0.##") });
+});
+app.MapPost("/test/card", (int points) =>
+{
+    lock (st)
+    {
+        var c = new Card(RandomNumberGenerator.GetInt32(100000000, 999999999).ToString(), Guid.NewGuid().ToString("N")[..8], points);
+        st.Cards[c.Num] = c;
+        return Results.Json(new { cardNum = c.Num, trxNum = c.Pwd });
+    }
+});
+
+// The payment service (qjbl.HttpsPay): plain JSON in and out, no token; the buyer is the body's accountNum.
+void Pay(string path, Func<Req, object> f) => app.MapPost(path, async (HttpContext c) =>
+{
+    string body = await new StreamReader(c.Request.Body).ReadToEndAsync();
+    object r;
+    lock (st)
+        try { r = f(new Req(body.Trim() == "" ? default : JsonDocument.Parse(body).RootElement, null, $"http://{c.Request.Host}/")); }
+        catch (Exception ex) { Console.WriteLine($"{path}: {ex.Message}"); r = null; }
+    return Results.Text(Envelope.Json(r ?? new { code = "DIA001", message = "非法请求" }), "application/json; charset=utf-8");
+});
+object PayOk(object dt) => new { code = "SUCCESS", message = "成功", dt };
+object PayFail(string message) => new { code = "DIA001", message };
+decimal M(decimal d) => d + 0.00m; // amounts go out with two decimals, as 79.00
+string Discount(decimal pay, decimal price) => pay < price ? (pay / price * 10).ToString("0.#") + "折" : "";
+decimal? Dec(string s) => decimal.TryParse(s, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out var d) ? d : null;
+// An unpaid order at the server's own price; its QR is the order's URL on this server.
+object NewOrder(Req r, Account a, string method, decimal price, decimal points, Data.Pack pack)
+{
+    var o = new Order { No = DateTime.UtcNow.ToString("yyyyMMddHHmmss") + (st.Orders.Count + 1).ToString("D4"), A = a, Method = method, Price = price, Points = points, Pack = pack };
+    st.Orders[o.No] = o;
+    return PayOk(new { outTradeNo = o.No, qrcodeBase64 = Convert.ToBase64String(PngByteQRCodeHelper.GetQRCode(r.Base + "pay/" + o.No, QRCodeGenerator.ECCLevel.M, 6)) });
+}
+Pay("/websitePay/getPointList", r => PayOk(new
+{
+    description = "1元=10点，点数长期有效", discount = 0,
+    pointDetailsList = Data.PointPacks.Select(row => row.Select(p => new
+    {
+        discount = Discount(p.Pay, p.Price), payMoney = M(p.Pay), payMoneyStr = p.Pay.ToString("0.00"), point = p.Point.ToString(), pointStr = p.Point + "点",
+        pointDesc = p.Pay < p.Price ? $"立省{p.Price - p.Pay:0.##}元" : "", pointId = p.Id, price = p.Price.ToString("0.00"), priceStr = p.Price.ToString("0.00"),
+    })),
+}));
+Pay("/websitePay/getSetmealList", r => PayOk(Data.Setmeals.Select(g => new
+{
+    title = g.Title,
+    setmealDetailsList = g.Packs.Select(p => new
+    {
+        costType = p.CostType, costTypeStr = p.CostType == 11 ? "高精版" : "普通版", currentPrice = M(p.Price), currentPriceStr = p.Price.ToString("0.00"), dayNum = p.Days + "天",
+        discount = Discount(p.Price, p.Orig), duration = p.Minutes, origPrice = M(p.Orig), origPriceStr = p.Orig.ToString("0.00"), setmealId = p.Id, setmealImg = "",
+        setmealName = p.Name, setmealType = p.Type, setmealTypeStr = p.Type == 2 ? "时长套餐" : "月卡套餐",
+    }),
+})));
+foreach (var (path, method) in new[] { ("createQrcodePointRechargeAliOrder2", "支付宝"), ("createWebsiteRechargeWxOrder", "微信") })
+    Pay("/websitePay/" + path, r =>
+    {
+        var p = Data.PointPacks.SelectMany(x => x).FirstOrDefault(x => x.Id == r.I("pointId"));
+        if (!st.Accounts.TryGetValue(r.S("accountNum") ?? "", out var a)) return PayFail("账号不存在");
+        if (p == null || r.S("rechargePoint") != p.Point.ToString()) return PayFail("点数套餐不存在");
+        if (Dec(r.S("paySum")) != p.Pay) return PayFail("价格已变动，请刷新后重试");
+        return NewOrder(r, a, method, p.Pay, p.Point, null);
+    });
+foreach (var (path, method) in new[] { ("createQrcodeSetmealRechargeAliOrder2", "支付宝"), ("createQrcodeSetmealRechargeWxOrder", "微信") })
+    Pay("/websitePay/" + path, r =>
+    {
+        var p = Data.Setmeals.SelectMany(g => g.Packs).FirstOrDefault(x => x.Id == r.I("setmealId"));
+        if (!st.Accounts.TryGetValue(r.S("accountNum") ?? "", out var a)) return PayFail("账号不存在");
+        if (p == null) return PayFail("套餐不存在");
+        if (Dec(r.S("currentPrice")) != p.Price) return PayFail("价格已变动，请刷新后重试");
+        return NewOrder(r, a, method, p.Price, 0, p);
+    });
+app.MapGet("/pay/{no}", (string no) =>
+{
+    string text;
+    lock (st)
+        text = st.Orders.TryGetValue(no, out var o)
+            ? $"订单号 {o.No}<br>{(o.Pack != null ? o.Pack.Name : o.Points + "点")}<br>{o.Method}支付 ￥{o.Price:0.00}<br>{(o.Paid ? "已支付" : "待支付")}" : "订单不存在";
+    return Results.Content($"<html><meta charset=utf-8><body>{text}</body></html>", "text/html; charset=utf-8");
+});
+// Test only: marks an order paid, which credits the points or the package and adds the recharge record.
+app.MapPost("/test/pay/{no}", (string no) =>
+{
+    lock (st)
+    {
+        if (!st.Orders.TryGetValue(no, out var o) || o.Paid) return Results.Json(new { code = "DIA001", message = "订单不存在或已支付" });
+        o.Paid = true;
+        if (o.Pack != null) o.A.Packs.Add(new Held(o.Pack.Name, o.Pack.CostType, o.Pack.Minutes, DateTimeOffset.UtcNow.AddDays(o.Pack.Days)));
+        o.A.Recharge(o.Pack != null ? 2 : 1, (o.Pack != null ? "套餐充值 " + o.Pack.Name : $"点数充值 {o.Points}点") + $"（{o.Method}）", $"￥{o.Price:0.00}", o.Points);
+        return Results.Json(new { code = "SUCCESS", message = "成功" });
+    }
 });
 
 Api("/system/getBanner", false, r => Reply.Ok(new[] { new { bannerFlag = "1", imgUrl = r.Base + "banner.png", title = "文档翻译", toUrl = r.Base + "banner.png" } }));
@@ -194,7 +309,7 @@ app.MapGet("/test/recharge", (string account, int n) =>
     {
         if (!st.Accounts.TryGetValue(account, out var a)) return Results.NotFound();
         for (int i = 0, k = a.Recharges.Count + 1; i < n; i++, k++)
-            a.Recharges.Add(new Recharge(k, DateTimeOffset.UtcNow.AddMinutes(i - n).ToUnixTimeMilliseconds(), 1, "点数充值", k, a.Balance += k));
+            a.Recharges.Add(new Recharge(k, DateTimeOffset.UtcNow.AddMinutes(i - n).ToUnixTimeMilliseconds(), 1, "点数充值", k.ToString(), a.Balance += k));
         return Results.Text(a.Balance.ToString("0.##"));
     }
 });
@@ -225,8 +340,34 @@ class Envelope(string key, string iv)
     public string Decrypt(string hex) { using var a = Make(); return Encoding.UTF8.GetString(a.DecryptCbc(Convert.FromHexString(hex), Encoding.UTF8.GetBytes(iv))); }
 }
 
-class Account { public string Num, Pwd, Nick, Region = Data.DefaultRegion; public int Id; public decimal Balance { get; set; } public List<Recharge> Recharges = []; }
-record Recharge(int Id, long Time, int Type, string TypeStr, decimal Points, decimal Balance);
+class Account
+{
+    public string Num, Pwd, Nick, Region = Data.DefaultRegion; public int Id; public decimal Balance { get; set; } public List<Recharge> Recharges = [];
+    public List<Expend> Expends = []; public List<Held> Packs = [];
+    public IEnumerable<Held> HeldNow() => Packs.Where(h => h.Until > DateTimeOffset.UtcNow && h.Minutes > 0);
+    // rechargeType: 1 points bought, 2 a package bought, 3 a recharge card.
+    public void Recharge(int type, string what, string money, decimal points)
+    {
+        Balance += points;
+        Recharges.Add(new(Recharges.Count + 1, DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(), type, what, money, Balance));
+    }
+    // Charges points for a use (costType, name) and records it; a session's later charges (into) extend its record.
+    public Expend Spend(int costType, string name, decimal points, Expend into = null)
+    {
+        long now = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+        Balance -= points;
+        if (into == null) Expends.Add(into = new Expend { Id = Expends.Count + 1, Num = $"XF{now}{Expends.Count + 1:D3}", CostType = costType, Name = name, Start = now });
+        into.End = now;
+        into.Points += points;
+        return into;
+    }
+}
+record Recharge(int Id, long Time, int Type, string TypeStr, string MoneyStr, decimal Balance);
+// One consumption record: what was used (costType, name, order number), from/to in Unix ms, the points charged.
+class Expend { public int Id, CostType; public string Num, Name; public long Start, End; public decimal Points; }
+record Held(string Name, int CostType, int Minutes, DateTimeOffset Until);
+record Card(string Num, string Pwd, decimal Points);
+class Order { public string No, Method; public Account A; public decimal Price, Points; public Data.Pack Pack; public bool Paid; }
 class Qr { public DateTime Until; public Account User; public bool Cancelled; }
 
 class State
@@ -236,6 +377,9 @@ class State
     public Dictionary<string, (Account A, DateTime Until)> Tokens = [];
     public Dictionary<string, (string Code, DateTime Until)> Captchas = [], Codes = [];
     public Dictionary<string, Qr> Qrs = [];
+    public Dictionary<string, Card> Cards = [];
+    public Dictionary<string, Order> Orders = [];
+    public Card Card(string num, string pwd) => num != null && Cards.TryGetValue(num.Trim(), out var c) && c.Pwd == pwd?.Trim() ? c : null;
 
     public Account User(string tk) => tk != null && Tokens.TryGetValue(tk, out var t) && t.Until > DateTime.UtcNow ? t.A : null;
     public string NewToken(Account a) { string t = Guid.NewGuid().ToString("N"); Tokens[t] = (a, DateTime.UtcNow.AddDays(TokenDays)); return t; }
@@ -295,5 +439,20 @@ static class Data
     [
         (11, "高精版同传", "3点/分钟，识别与翻译最准确"), (7, "普通版同传", "2点/分钟，识别准确，翻译流畅"), (8, "低价版同传", "1点/分钟，经济实惠"),
         (5, "识别版", "0.5点/分钟，只识别不翻译"), (21, "文档翻译", "0.1点/千字，保留原文排版"), (9, "音频转写", "1点/分钟，音频文件转写并翻译"),
+    ];
+    // Point packs (rows of the recharge page) and packages (costType 11 高精版 / 4 普通版; setmealType 2 时长 / 4 月卡), prices in yuan.
+    public record Points(int Id, int Point, decimal Price, decimal Pay);
+    public static readonly Points[][] PointPacks =
+    [
+        [new(1, 100, 10, 10), new(2, 300, 30, 29), new(3, 500, 50, 47.5m)],
+        [new(4, 1000, 100, 90), new(5, 2000, 200, 170), new(6, 5000, 500, 400)],
+    ];
+    public record Pack(int Id, int CostType, int Type, string Name, int Minutes, int Days, decimal Orig, decimal Price);
+    public static readonly (string Title, Pack[] Packs)[] Setmeals =
+    [
+        ("高精版时长套餐", [new(1, 11, 2, "高精版5小时", 300, 30, 90, 79), new(2, 11, 2, "高精版20小时", 1200, 90, 360, 299), new(3, 11, 2, "高精版50小时", 3000, 180, 900, 699)]),
+        ("普通版时长套餐", [new(4, 4, 2, "普通版5小时", 300, 30, 60, 49), new(5, 4, 2, "普通版20小时", 1200, 90, 240, 199), new(6, 4, 2, "普通版50小时", 3000, 180, 600, 459)]),
+        ("高精版月卡", [new(7, 11, 4, "高精版月卡", 1800, 30, 399, 349), new(8, 11, 4, "高精版季卡", 5400, 90, 1197, 999)]),
+        ("普通版月卡", [new(9, 4, 4, "普通版月卡", 1800, 30, 299, 249), new(10, 4, 4, "普通版季卡", 5400, 90, 897, 699)]),
     ];
 }

@@ -82,7 +82,7 @@ static class Voice
             if (text == null) { j.Status = 3; return Reply.Fail("无法识别该音频，仅支持 PCM 编码的 wav 文件"); }
             j.Price = Price(seconds);
             if (r.User.Balance < j.Price) { j.Status = 3; return Reply.Fail($"余额不足：需 {j.Price:0.##} 点，当前余额 {r.User.Balance:0.##} 点", "DIA004"); }
-            r.User.Balance -= j.Price;
+            r.User.Spend(9, "音频转写 " + j.Name, j.Price);
             (j.Text, j.Status, j.Done) = (text, 1, DateTime.UtcNow.AddSeconds(WorkSeconds));
             return Reply.Ok();
         });
