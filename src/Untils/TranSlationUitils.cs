@@ -436,7 +436,7 @@ namespace cylanex.Untils
                         lbl1.Text = str;
                         if (qjbl.modelType == 4 || qjbl.modelType == 8)
                         {
-                            lbl2.Text = ApiAdapterFactoryWeiRuan.Adapter.GetTranslatorResult(qjbl.from, qjbl.to, qjbl.txtTranslateAuth, str);
+                            lbl2.Text = JsonConvert.DeserializeObject<Translate[]>(ApiAdapterFactoryWeiRuan.Adapter.GetTranslatorResult(qjbl.from, qjbl.to, qjbl.txtTranslateAuth, str))?.FirstOrDefault()?.translations?.FirstOrDefault()?.text;
                         }
 
                         string str_time = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
@@ -468,7 +468,7 @@ namespace cylanex.Untils
                 // first interim result starts a new row.
                 if (!isaddlbl)
                 {
-                    AddLabel();
+                    uiFlowLayoutPanel1.Invoke(new MethodInvoker(AddLabel)); // on the UI thread: under Mono a scroll from this thread can deadlock X
 
                 }
                 // zimuType "1" shows original and translation, "2" only the original (lbl1), and

@@ -138,6 +138,7 @@ namespace Sunny.UI
 
         protected override void OnLoad(EventArgs e)
         {
+            if (loaded) return; // Mono raises Load again for each new window (NewWindow below)
             base.OnLoad(e);
             loaded = justLoaded = true;
             Init();
@@ -146,6 +147,13 @@ namespace Sunny.UI
         public void ShowSuccessTip(string text, int delay = 1000, bool floating = true) => Tip.Show(this, text, delay, Color.FromArgb(110, 190, 40));
         public void ShowWarningTip(string text, int delay = 1000, bool floating = true) => Tip.Show(this, text, delay, Color.FromArgb(220, 155, 40));
         public void ShowErrorTip(string text, int delay = 1000, bool floating = true) => Tip.Show(this, text, delay, Color.FromArgb(230, 80, 80));
+
+        // Mono keeps the window of a page made TopLevel (Parent null) under its hidden parent, where Windows restyles it in
+        // place: a new window is made then, same bounds. Mono's TopLevel = false hides a form: put back, the page shows again.
+        bool topWindow;
+        protected override void OnStyleChanged(EventArgs e) { base.OnStyleChanged(e); if (TopLevel && Parent == null && !topWindow) NewWindow(); }
+        protected override void OnParentChanged(EventArgs e) { base.OnParentChanged(e); if (Parent != null && topWindow) { topWindow = false; Visible = true; } }
+        void NewWindow() { topWindow = true; Rectangle b = Bounds; if (IsHandleCreated) RecreateHandle(); Bounds = b; }
     }
 
     /// <summary>The page container; TabVisible=false hides the tab strip. Reselecting a tab re-runs the page's Init.</summary>
