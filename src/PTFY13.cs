@@ -1,22 +1,23 @@
-using Sunny.UI;
+using cylanex.Untils;
 
 namespace cylanex
 {
-    // Placeholder until its own issue: only the members the main forms use.
-    public class PTFY13 : UIPage
+    /// <summary>
+    /// 普通版 (modelType 7): the low price page's controls and handlers; its strip is the open main form's PTfyShow.
+    /// </summary>
+    public partial class PTFY13 : JDFY14
     {
         public static PTFY13 pTFY13;
-        public UIButton uiButton1;
-        public UIPanel uiPanel1;
-        public UIFlowLayoutPanel uiFlowLayoutPanel1;
 
         public PTFY13()
         {
-            PageIndex = 13;
+            InitializeComponent();
             pTFY13 = this;
-            uiButton1 = new UIButton();
-            uiPanel1 = new UIPanel();
-            uiFlowLayoutPanel1 = new UIFlowLayoutPanel();
+        }
+
+        protected override void Detach()
+        {
+            if (GetScreedSize.GetSize()) FMain4k.fMain.PTfyShow(); else FMain.fMain.PTfyShow();
         }
     }
 }

@@ -1,22 +1,23 @@
-using Sunny.UI;
+using cylanex.Untils;
 
 namespace cylanex
 {
-    // Placeholder until its own issue: only the members the main forms use.
-    public class YYSB15 : UIPage
+    /// <summary>
+    /// 识别版 (modelType 5): the original only. The target combo is hidden but keeps its selection, which StartTran sends.
+    /// </summary>
+    public partial class YYSB15 : JDFY14
     {
         public static YYSB15 yYSB15;
-        public UIButton uiButton1;
-        public UIPanel uiPanel1;
-        public UIFlowLayoutPanel uiFlowLayoutPanel1;
 
         public YYSB15()
         {
-            PageIndex = 15;
+            InitializeComponent();
             yYSB15 = this;
-            uiButton1 = new UIButton();
-            uiPanel1 = new UIPanel();
-            uiFlowLayoutPanel1 = new UIFlowLayoutPanel();
+        }
+
+        protected override void Detach()
+        {
+            if (GetScreedSize.GetSize()) FMain4k.fMain.YYSBShow(); else FMain.fMain.YYSBShow();
         }
     }
 }

@@ -99,7 +99,7 @@ namespace cylanex
         {
             InitializeComponent();
             // The static field keeps the most recently constructed instance.
-            jDFY14 = this;
+            if (GetType() == typeof(JDFY14)) jDFY14 = this; // PTFY13 and YYSB15 keep their own
         }
 
 
@@ -185,11 +185,14 @@ namespace cylanex
             {
                 //已开启
                 TranSlationUitils.XunFu(uiButton1, uiButton2, uiFlowLayoutPanel1, uiComboBox1, uiComboBox2, uiLabel1, uiLabel2, uiLabel3, uiLabel4, uiLabel5, uiSwitch1, uiImageButton3, uiImageButton1);
-                FMain.fMain.JDfyShow();
+                Detach();
                 TranSlationUitils.ShowToolTip(uiButton1, uiImageButton3, uiImageButton1, uiToolTip1);
 
             }
         }
+
+        // The strip of this page: the main form's own detach call.
+        protected virtual void Detach() => FMain.fMain.JDfyShow();
 
         private void uiLabel2_Click(object sender, EventArgs e)
         {

@@ -1570,49 +1570,24 @@ namespace cylanex.Untils
         public static void FanHui(UIButton uiButton1, UIButton uiButton2, UIFlowLayoutPanel uiFlowLayoutPanel1, UIComboBox uiComboBox1, UIComboBox uiComboBox2,
             Sunny.UI.UILabel uiLabel1, Sunny.UI.UILabel uiLabel2, Sunny.UI.UILabel uiLabel3, Sunny.UI.UILabel uiLabel4, Sunny.UI.UILabel uiLabel5, Sunny.UI.UISwitch uiSwitch1, Sunny.UI.UIImageButton uiImageButton3, Sunny.UI.UIImageButton uiImageButton1)
         {
-            if (GetScreedSize.GetSize() == true)
-            {
-                FMain4k.fMain.Show();
-                uiImageButton1.Hide();
-                uiImageButton1.Location = new Point(414, 26);
-                uiImageButton3.Hide();
-                uiImageButton3.Location = new Point(1455, 24);
-                uiComboBox1.Location = new Point(501, 15);
-                uiLabel2.Location = new Point(831, 34);
-                uiComboBox2.Location = new Point(899, 15);
-                uiButton1.Location = new Point(1263, 12);
-                uiLabel3.Location = new Point(214, 610);
-                uiLabel5.Location = new Point(50, 30);
-                uiLabel1.Location = new Point(90, 27);
-                uiFlowLayoutPanel1.Location = new Point(7, 81);
-                uiFlowLayoutPanel1.Size = new Size(1746, 1145);
-                uiSwitch1.Show();
-                // Returning to the full layout always resets the switch to off.
-                uiSwitch1.Active = false;
-                uiLabel4.Show();
-
-            }
-            else
-            {
-                FMain.fMain.Show();
-                uiImageButton1.Hide();
-                uiImageButton1.Location = new Point(202, 17);
-                uiImageButton3.Hide();
-                uiImageButton3.Location = new Point(709, 14);
-                uiComboBox1.Location = new Point(248, 15);
-                uiLabel2.Location = new Point(404, 20);
-                uiComboBox2.Location = new Point(445, 15);
-                uiButton1.Location = new Point(622, 14);
-                uiLabel3.Location = new Point(107, 305);
-                uiLabel5.Location = new Point(25, 21);
-                uiLabel1.Location = new Point(45, 19);
-                uiFlowLayoutPanel1.Location = new Point(4, 47);
-                uiFlowLayoutPanel1.Size = new Size(873, 567);
-                uiSwitch1.Show();
-                uiSwitch1.Active = false;
-                uiLabel4.Show();
-
-            }
+            // The pages' layouts are at the normal size in both main forms, so both return to the same positions.
+            if (GetScreedSize.GetSize() == true) FMain4k.fMain.Show(); else FMain.fMain.Show();
+            uiImageButton1.Hide();
+            uiImageButton1.Location = new Point(202, 17);
+            uiImageButton3.Hide();
+            uiImageButton3.Location = new Point(709, 14);
+            uiComboBox1.Location = new Point(248, 15);
+            uiLabel2.Location = new Point(404, 20);
+            uiComboBox2.Location = new Point(445, 15);
+            uiButton1.Location = new Point(622, 14);
+            uiLabel3.Location = new Point(107, 305);
+            uiLabel5.Location = new Point(25, 21);
+            uiLabel1.Location = new Point(45, 19);
+            uiFlowLayoutPanel1.Location = new Point(4, 47);
+            uiFlowLayoutPanel1.Size = new Size(873, 567);
+            uiSwitch1.Show();
+            uiSwitch1.Active = false;
+            uiLabel4.Show();
         }
 
         /// <summary>
