@@ -17,6 +17,11 @@ namespace cylanex
             InitializeComponent();
         }
 
+        //会话所在的文件夹："1" 字幕信息，"2" aifilelog（AI面试的历史记录 MSGJFYDetail）
+        protected string fileType = "1";
+
+        private string Folder => Environment.CurrentDirectory + (fileType == "2" ? "\\aifilelog\\" : "\\字幕信息\\");
+
         private void FExport16_Load(object sender, EventArgs e)
         {
             LanguageSet.localizeForm(this);
@@ -35,8 +40,8 @@ namespace cylanex
         {
             try
             {
-                FileUitils.CreateVoiceFiles("1");
-                string path = Environment.CurrentDirectory + "\\字幕信息\\";
+                FileUitils.CreateVoiceFiles(fileType);
+                string path = Folder;
                 DirectoryInfo dir = new DirectoryInfo(path);
                 List<CaptionsDetail> captionsDetails = new List<CaptionsDetail>();
                 foreach (string s2 in dir.GetFiles("*.txt").Concat(dir.GetFiles("*.wav")).Select(f => Path.GetFileNameWithoutExtension(f.Name)).Distinct().OrderByDescending(n => n, StringComparer.Ordinal))
@@ -76,9 +81,10 @@ namespace cylanex
             {
                 try
                 {
-                    string path = Environment.CurrentDirectory + "\\字幕信息\\" + captionsDetail.id_name;
+                    string path = Folder + captionsDetail.id_name;
                     File.Delete(path + ".txt");
                     File.Delete(path + ".wav");
+                    File.Delete(path + "ai.txt");
                 }
                 catch (Exception ex)
                 {

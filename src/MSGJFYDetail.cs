@@ -1,13 +1,14 @@
-using Sunny.UI;
-
 namespace cylanex
 {
-    // Placeholder until its own issue: only the members the main forms use.
-    public class MSGJFYDetail : UIPage
+    /// <summary>
+    /// AI面试的历史记录：aifilelog 下的会话（S2.txt 字幕、S2.wav 录音）及其回答（S2ai.txt），列法同字幕导出 FExport16
+    /// </summary>
+    public class MSGJFYDetail : FExport16
     {
         public MSGJFYDetail()
         {
             PageIndex = 82;
+            fileType = "2";
         }
     }
 }

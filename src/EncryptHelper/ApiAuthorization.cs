@@ -25,7 +25,7 @@ namespace cylanex.EncryptHelper
         ///  (signature原始字段)
         /// </param>
         /// <returns></returns>
-        private static string HMACSha256(string apiSecretIsKey, string buider)
+        internal static string HMACSha256(string apiSecretIsKey, string buider)
         {
             //通过apiSecret创建哈希运算
             using (var hMACSHA256 = new HMACSHA256(Encoding.UTF8.GetBytes(apiSecretIsKey)))

@@ -140,7 +140,7 @@ namespace cylanex.Service
             try
             {
                 var answerBeforeXfVo = GetanswerBeforeXf(AiTextstr);
-                if (answerBeforeXfVo == null)
+                if (answerBeforeXfVo?.url == null)
                 {
                     MessageBox.Show("余额不足，请充值！".Mu());
                     uIButton3.Show();

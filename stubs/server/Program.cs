@@ -297,6 +297,7 @@ Api("/system/errLog", false, r =>
 Documents.Map(app, Api, st);
 Voice.Map(app, Api, st, env);
 Live.Map(app, Api, st);
+Spark.Map(app, Api, st, cfg);
 // A test's own call, not the client's: credits points to an account (as a paid recharge would, without its record).
 app.MapGet("/test/points", (string account, decimal points) =>
 {
