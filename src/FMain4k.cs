@@ -494,6 +494,8 @@ namespace cylanex
             GetMeinfo();
             uiLinkLabel1.Text = "V" + qjbl.appCurVer + ".0";
             tjToolStripMenuItem.Text = qjbl.userChannel;
+            // After a language switch on the settings page (section 1) its submenu is labelled again.
+            if (lastAIndex == 1) { lastAIndex = -1; BtnA_Click(A1, null); }
             if(QtLang.SysReadLang() == "en")
             {
                 pictureBox2.SizeMode = PictureBoxSizeMode.Zoom;

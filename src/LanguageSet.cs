@@ -111,6 +111,7 @@ public class LanguageSet
 								// controls are left untranslated too.
 								continue;
 							}
+							if (auc.DataSource != null) break; // Windows Forms refuses to change a bound list's items (Mono would take them)
 							int a = auc.SelectedIndex;
 							int count = auc.Items.Count;
 							for (int i = 0; i < count; i++)
