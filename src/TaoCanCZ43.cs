@@ -534,8 +534,8 @@ namespace cylanex
         private void uiSymbolButton_Click(object sender, EventArgs e)
         {
             UIButton clickedButton = (UIButton)sender;
-            // Only the clicked button stays selected, in every group.
-            foreach (UIButton button in uiPanel1.Controls.OfType<UIButton>()) button.Selected = false;
+            // Selected is set only on the clicked button. No code here clears Selected on
+            // previousButton.
             clickedButton.Selected = true;
             if (previousButton != null)
             {

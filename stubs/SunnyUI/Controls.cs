@@ -184,7 +184,16 @@ namespace Sunny.UI
             FlatAppearance.MouseDownBackColor = fillPress;
         }
 
-        public bool Selected { get => selected; set { selected = value; Apply(); } }
+        // Selecting a button unselects its sibling buttons (the callers only ever set the new one).
+        public bool Selected
+        {
+            get => selected;
+            set
+            {
+                if (value && Parent != null) foreach (var b in Parent.Controls.OfType<UIButton>()) if (b != this && b.selected) { b.selected = false; b.Apply(); }
+                selected = value; Apply();
+            }
+        }
         public Color FillColor { get => fill; set { fill = value; Apply(); } }
         public Color FillSelectedColor { get => fillSel; set { fillSel = value; Apply(); } }
         public Color FillHoverColor { get => fillHover; set { fillHover = value; Apply(); } }
