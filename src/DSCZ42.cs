@@ -9,7 +9,6 @@ using Sunny.UI;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Linq;
 
 namespace cylanex
 {
@@ -151,11 +150,7 @@ namespace cylanex
 
         private void uiSymbolButton_Click(object sender, EventArgs e)
         {
-            // Only the clicked pack stays selected.
-            foreach (UIButton button in uiPanel1.Controls.OfType<UIButton>())
-            {
-                button.Selected = button == sender;
-            }
+            ((UIButton)sender).Selected = true;
             selected = (PointDetails)((UIButton)sender).Tag;
             this.uiLabel12.Text = selected.pointStr;
             this.uiLabel14.Text = selected.pointDesc;
