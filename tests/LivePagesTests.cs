@@ -9,7 +9,6 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using cylanex.Service;
 using cylanex.Untils;
-using NAudio.Wave;
 using Sunny.UI;
 using Xunit;
 
@@ -22,22 +21,17 @@ namespace cylanex.Tests
         readonly string cwd = Environment.CurrentDirectory;
         readonly string dir = Path.Combine(Path.GetTempPath(), "live-" + Guid.NewGuid().ToString("N"));
         readonly string account = "137" + new Random().Next(10000000, 99999999);
-        readonly string wav = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sound-input.wav"); // App.config's SoundInputWav
         readonly UIForm main;
 
         public LivePagesTests(ServerFixture server)
         {
             Directory.CreateDirectory(dir);
             Environment.CurrentDirectory = dir;
-            // Three tone bursts of 0.5 s, each followed by 0.8 s of silence: three utterances for the speech stand-in.
-            using (var w = new WaveFileWriter(wav, new WaveFormat(16000, 16, 1)))
-                for (int i = 0; i < 3 * 20800; i++)
-                    w.WriteSample(i % 20800 < 8000 ? (float)(0.5 * Math.Sin(i * 0.15)) : 0f);
+            ServerFixture.WriteSoundInput(3);
             server.Register(account, "pass");
             new LgoinService().Login(account, "pass");
             qjbl.regionCode = "0";
-            Settings.Default.zimuType = Settings.Default.ztdx = Settings.Default.ztys = Settings.Default.yiwen_ztys = Settings.Default.audiotype = "1";
-            Settings.Default.selectaudiotypeid = "default";
+            ServerFixture.LiveSettings();
             main = GetScreedSize.GetSize() ? (UIForm)new FMain4k() : new FMain();
             main.Show();
         }
@@ -48,7 +42,7 @@ namespace cylanex.Tests
             main.Dispose();
             FMain.fMain = null;
             FMain4k.fMain = null;
-            File.Delete(wav);
+            File.Delete(ServerFixture.SoundInput);
             Environment.CurrentDirectory = cwd;
             Directory.Delete(dir, true);
         }

@@ -12,7 +12,6 @@ using cylanex.EncryptHelper;
 using cylanex.Model;
 using cylanex.Service;
 using cylanex.Untils;
-using NAudio.Wave;
 using Newtonsoft.Json;
 using Sunny.UI;
 using Xunit;
@@ -27,7 +26,6 @@ namespace cylanex.Tests
         readonly string cwd = Environment.CurrentDirectory;
         readonly string dir = Path.Combine(Path.GetTempPath(), "live-" + Guid.NewGuid().ToString("N"));
         readonly string account = "139" + new Random().Next(10000000, 99999999);
-        readonly string wav = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sound-input.wav"); // App.config's SoundInputWav
         static readonly Regex Entry = new Regex(@"^\[\d{4}-\d\d-\d\d \d\d:\d\d:\d\d\]\n(.*)\n(.*)\n$");
 
         public LiveTranslationTests(ServerFixture server)
@@ -35,22 +33,18 @@ namespace cylanex.Tests
             this.server = server;
             Directory.CreateDirectory(dir);
             Environment.CurrentDirectory = dir;
-            // Three tone bursts of 0.5 s, each followed by 0.8 s of silence: three utterances for the speech stand-in.
-            using (var w = new WaveFileWriter(wav, new WaveFormat(16000, 16, 1)))
-                for (int i = 0; i < 3 * 20800; i++)
-                    w.WriteSample(i % 20800 < 8000 ? (float)(0.5 * Math.Sin(i * 0.15)) : 0f);
+            ServerFixture.WriteSoundInput(3);
             typeof(ApiAdapterFactoryWeiRuan).GetField("ApiDomainUrl").SetValue(null, qjbl.Https); // the text translator of the stand-in server
             server.Register(account, "pass");
             new LgoinService().Login(account, "pass");
             qjbl.regionCode = "0";
-            Settings.Default.zimuType = Settings.Default.ztdx = Settings.Default.ztys = Settings.Default.yiwen_ztys = Settings.Default.audiotype = "1";
-            Settings.Default.selectaudiotypeid = "default";
+            ServerFixture.LiveSettings();
         }
 
         public void Dispose()
         {
             TranSlationUitils.Stop();
-            File.Delete(wav);
+            File.Delete(ServerFixture.SoundInput);
             Environment.CurrentDirectory = cwd;
             Directory.Delete(dir, true);
         }

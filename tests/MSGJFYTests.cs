@@ -12,7 +12,6 @@ using cylanex.Model;
 using cylanex.Service;
 using cylanex.Untils;
 using cylanex.Untils.SparkChat;
-using NAudio.Wave;
 using Newtonsoft.Json;
 using Sunny.UI;
 using Xunit;
@@ -123,13 +122,10 @@ namespace cylanex.Tests
         [Fact]
         public void ACaptionClickedBecomesTheQuestionAndStopBringsThePageBack()
         {
-            string wav = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sound-input.wav"); // App.config's SoundInputWav
-            using (var w = new WaveFileWriter(wav, new WaveFormat(16000, 16, 1))) // two tone bursts of 0.5 s, each with 0.8 s of silence
-                for (int i = 0; i < 2 * 20800; i++) w.WriteSample(i % 20800 < 8000 ? (float)(0.5 * Math.Sin(i * 0.15)) : 0f);
+            ServerFixture.WriteSoundInput(2);
             UIForm main = GetScreedSize.GetSize() ? (UIForm)new FMain4k() : new FMain();
             main.Show();
-            Settings.Default.zimuType = Settings.Default.ztdx = Settings.Default.ztys = Settings.Default.yiwen_ztys = Settings.Default.audiotype = "1";
-            Settings.Default.selectaudiotypeid = "default"; // after the settings page, which sets the device on start
+            ServerFixture.LiveSettings(); // after the settings page, which sets the device on start
             main.GetType().GetMethod("BtnA_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { main.Controls.Find("A8", true)[0], EventArgs.Empty });
             var page = (MSGJFY)main.GetPage(81);
             Control tab = page.Parent;
@@ -147,7 +143,7 @@ namespace cylanex.Tests
             Assert.True(main.Visible && !page.TopLevel && start.Text == "开始");
             Assert.True(File.Exists(Path.Combine(dir, "aifilelog", Settings.Default.S2 + ".wav")));
             main.Dispose();
-            File.Delete(wav);
+            File.Delete(ServerFixture.SoundInput);
             FMain.fMain = null;
             FMain4k.fMain = null;
         }

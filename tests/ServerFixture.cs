@@ -71,6 +71,23 @@ namespace cylanex.Tests
             return JsonConvert.DeserializeObject<T>(HttpHelper.PostXmlResponse(url, HttpHelper.DatajObjectstr(po)));
         }
 
+        // The sound input of a live session (App.config's SoundInputWav): tone bursts of 0.5 s, each followed by 0.8 s of
+        // silence, one utterance each for the speech stand-in.
+        public static void WriteSoundInput(int bursts)
+        {
+            using (var w = new NAudio.Wave.WaveFileWriter(SoundInput, new NAudio.Wave.WaveFormat(16000, 16, 1)))
+                for (int i = 0; i < bursts * 20800; i++) w.WriteSample(i % 20800 < 8000 ? (float)(0.5 * Math.Sin(i * 0.15)) : 0f);
+        }
+
+        public static readonly string SoundInput = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sound-input.wav");
+
+        // What a live page reads from the settings: both lines, size, colours, the computer sound's default device.
+        public static void LiveSettings()
+        {
+            cylanex.Untils.Settings.Default.zimuType = cylanex.Untils.Settings.Default.ztdx = cylanex.Untils.Settings.Default.ztys = cylanex.Untils.Settings.Default.yiwen_ztys = cylanex.Untils.Settings.Default.audiotype = "1";
+            cylanex.Untils.Settings.Default.selectaudiotypeid = "default";
+        }
+
         public void Dispose()
         {
             server.Kill();
