@@ -209,7 +209,7 @@ namespace Sunny.UI
             Rectangle r = owner.IsHandleCreated && owner.Visible ? owner.RectangleToScreen(owner.ClientRectangle) : Screen.PrimaryScreen.WorkingArea;
             f.Location = new Point(r.X + (r.Width - f.Width) / 2, r.Y + (r.Height - f.Height) / 2);
             var t = new Timer { Interval = Math.Max(delay, 1) };
-            t.Tick += (s, e) => { t.Dispose(); f.Close(); };
+            t.Tick += (s, e) => { t.Dispose(); f.Dispose(); };
             f.Show();
             t.Start();
         }
