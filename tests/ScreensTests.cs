@@ -131,10 +131,14 @@ namespace cylanex.Tests
             Assert.Equal(Range(5, 1), Amounts());
             Assert.Equal(3, Find<UITextBox>(page, "uiTextBox1").IntValue);
 
-            pager.ActivePage = 1;
-            Find<UIComboBox>(page, "uiComboBox1").SelectedIndex = 1; // 20 条/页
-            Assert.Equal(Range(25, 6), Amounts());
+            Find<UIComboBox>(page, "uiComboBox1").SelectedIndex = 1; // 20 条/页: page 3 is past the end
+            Pump(500);
             Assert.Equal(2, pager.PageCount);
+            Assert.Equal(2, pager.ActivePage);
+            Assert.Equal(Range(5, 1), Amounts());
+            Assert.Equal(2, Find<UITextBox>(page, "uiTextBox1").IntValue);
+            pager.ActivePage = 1;
+            Assert.Equal(Range(25, 6), Amounts());
             host.Dispose();
         }
 

@@ -61,7 +61,12 @@ namespace Trans.Ctrls
 
         private new void Layout()
         {
-            if (activePage > PageCount) activePage = PageCount;
+            if (activePage > PageCount)
+            {
+                // Loads the last page once the caller's own load has ended, as a change of ActivePage does.
+                activePage = PageCount;
+                if (IsHandleCreated) BeginInvoke(new Action(() => ActivePage = activePage));
+            }
             buttons.SuspendLayout();
             buttons.Controls.Clear();
             int first = Math.Max(1, Math.Min(activePage - pagerCount / 2, PageCount - pagerCount + 1));
