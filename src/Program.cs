@@ -198,14 +198,14 @@ namespace cylanex
         public static Process RunningInstance()
         {
             // Other copies are matched by process name only, so a renamed executable is not seen
-            // as the same program.
+            // as the same program. Mono lists other copies under its runtime's name, with the program in the command line.
             Process current = Process.GetCurrentProcess();//获取当前进程  
 
             //遍历正在有相同名字运行的例程  
-            foreach (Process process in Process.GetProcessesByName(current.ProcessName))
+            foreach (Process process in Process.GetProcessesByName(current.ProcessName).Concat(Process.GetProcessesByName("mono-sgen")))
             {
                 //忽略现有的过程  
-                if (process.Id != current.Id)
+                if (process.Id != current.Id && (process.ProcessName == current.ProcessName || File.ReadAllText("/proc/" + process.Id + "/cmdline").Contains(current.ProcessName + ".exe")))
                 {
                     //返回另一个实例的进程  
                     return process;
