@@ -287,8 +287,8 @@ Api("/system/chkAppUpd", false, r =>
         updateFlag = last == r.S("appVer") ? "0" : "1", updateType = "0", url = cfg["Backend:AppUrl"] is { Length: > 0 } u ? u : r.Base + "download/cylaNex.exe", verExplain = "",
     });
 });
-// The update that chkAppUpd points at: a small stand-in file.
-app.MapGet("/download/cylaNex.exe", () => Results.Bytes(Encoding.UTF8.GetBytes("cylaNex " + cfg["Backend:AppVersion"] + " (stand-in update)\n"), "application/octet-stream"));
+// The update that chkAppUpd points at: the built stand-in installer (stubs/installer).
+app.MapGet("/download/cylaNex.exe", () => Results.Bytes(File.ReadAllBytes(Path.Combine(AppContext.BaseDirectory, "../../../../installer/bin/Debug/net48/installer.exe")), "application/octet-stream"));
 Api("/system/errLog", false, r =>
 {
     Console.WriteLine($"errLog {r.S("className")}: {r.S("exceptionMsg")} ({r.S("requestUri")})");
