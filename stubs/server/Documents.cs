@@ -38,7 +38,7 @@ static class Documents
             string name = r.S("fileName") ?? "", src = r.S("sourceLanguage"), tgt = r.S("targetLanguage");
             if (!name.EndsWith(".txt", StringComparison.OrdinalIgnoreCase)) return Reply.Fail("不支持的文件格式，仅支持 txt 文档");
             if (r.I("fileSize") <= 0) return Reply.Fail("文档内容为空");
-            if (r.I("fileSize") > MaxSize) return Reply.Fail($"文件大小不能超过 {MaxSize >> 20} MB");
+            if (r.I("fileSize") > MaxSize) return Reply.Fail(Lang.T("文件大小不能超过 {0} MB", MaxSize >> 20));
             if (!Data.Langs.Any(l => l.Text == src) || !Data.Langs.Any(l => l.Text == tgt)) return Reply.Fail("请选择源语言和目标语言");
             if (src == tgt) return Reply.Fail("源语言和目标语言不能相同");
             if (r.User.Balance <= 0) return Reply.Fail("余额不足，请先充值");
@@ -53,7 +53,7 @@ static class Documents
             var file = form.Files["file"];
             byte[] data = null;
             if (file != null) { using var ms = new MemoryStream(); await file.CopyToAsync(ms); data = ms.ToArray(); }
-            object Fail(string m, string code = "DIA001") => new { code, message = m };
+            object Fail(string m, string code = "DIA001") => new { code, message = Lang.T(m) };
             object answer;
             lock (st)
             {
@@ -70,12 +70,12 @@ static class Documents
                     int chars = text.EnumerateRunes().Count(x => !Rune.IsWhiteSpace(x));
                     decimal price = Price(chars);
                     if (chars == 0) answer = Fail("文档内容为空");
-                    else if (user.Balance < price) answer = Fail($"余额不足：本文档共 {chars} 字，需 {price:0.##} 点，当前余额 {user.Balance:0.##} 点");
+                    else if (user.Balance < price) answer = Fail(Lang.T("余额不足：本文档共 {0} 字，需 {1} 点，当前余额 {2} 点", chars, price.ToString("0.##"), user.Balance.ToString("0.##")));
                     else
                     {
                         var d = new Doc { Id = ++lastId, A = user, Name = k.Name, Src = k.Src, Tgt = k.Tgt, Data = data, Chars = chars, Price = price, SrcKey = Guid.NewGuid().ToString("N") };
                         Docs.Add(d);
-                        answer = new { code = "SUCCESS", message = "成功", dt = new { translateDesc = $"本文档共 {chars} 字，需 {price:0.##} 点", translateId = d.Id } };
+                        answer = new { code = "SUCCESS", message = Lang.T("成功"), dt = new { translateDesc = Lang.T("本文档共 {0} 字，需 {1} 点", chars, price.ToString("0.##")), translateId = d.Id } };
                     }
                 }
             }
@@ -87,7 +87,7 @@ static class Documents
             var d = Docs.FirstOrDefault(x => x.Id == r.I("translateId") && x.A == r.User);
             if (d == null) return Reply.Fail("记录不存在");
             if (d.Status != 0) return Reply.Fail("该文档已开始翻译");
-            if (r.User.Balance < d.Price) return Reply.Fail($"余额不足：本文档共 {d.Chars} 字，需 {d.Price:0.##} 点，当前余额 {r.User.Balance:0.##} 点");
+            if (r.User.Balance < d.Price) return Reply.Fail(Lang.T("余额不足：本文档共 {0} 字，需 {1} 点，当前余额 {2} 点", d.Chars, d.Price.ToString("0.##"), r.User.Balance.ToString("0.##")));
             r.User.Spend(21, "文档翻译 " + d.Name, d.Price);
             string text = new UTF8Encoding(false).GetString(d.Data).TrimStart('\uFEFF');
             d.Out = Encoding.UTF8.GetBytes(string.Join("\n", text.Split('\n').Select(l => l.Trim() == "" ? l : $"[{d.Tgt}] " + l)));

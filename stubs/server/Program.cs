@@ -9,6 +9,7 @@ using QRCoder;
 var builder = WebApplication.CreateBuilder(new WebApplicationOptions { ContentRootPath = AppContext.BaseDirectory });
 builder.WebHost.UseUrls("http://127.0.0.1:" + (args.Length > 0 ? args[0] : "5080"));
 var app = builder.Build();
+app.Use(async (c, next) => { Lang.Use(c); await next(c); }); // the language of the answers (Lang.cs)
 var cfg = app.Configuration;
 var env = new Envelope(cfg["Envelope:Key"], cfg["Envelope:Iv"]);
 var st = new State { TokenDays = cfg.GetValue("Backend:TokenDays", 30), CodeMinutes = cfg.GetValue("Backend:CodeMinutes", 5) };
@@ -37,8 +38,8 @@ void Api(string path, bool auth, Func<Req, Reply> f) => app.MapPost(path, async 
             }
         }
         catch (Exception ex) { Console.WriteLine($"{path}: {ex.Message}"); r = Reply.Fail("非法请求"); }
-    var answer = r.Plain == null ? Envelope.Json(new { code = r.Code, message = r.Message })
-        : Envelope.Json(new { code = r.Code, message = r.Message, dt = env.Encrypt(r.Plain), m5 = Envelope.Md5(r.Plain) });
+    var answer = r.Plain == null ? Envelope.Json(new { code = r.Code, message = Lang.T(r.Message) })
+        : Envelope.Json(new { code = r.Code, message = Lang.T(r.Message), dt = env.Encrypt(r.Plain), m5 = Envelope.Md5(r.Plain) });
     return Results.Text(answer, "application/json; charset=utf-8");
 });
 
@@ -204,10 +205,10 @@ void Pay(string path, Func<Req, object> f) => app.MapPost(path, async (HttpConte
     lock (st)
         try { r = f(new Req(body.Trim() == "" ? default : JsonDocument.Parse(body).RootElement, null, $"http://{c.Request.Host}/")); }
         catch (Exception ex) { Console.WriteLine($"{path}: {ex.Message}"); r = null; }
-    return Results.Text(Envelope.Json(r ?? new { code = "DIA001", message = "非法请求" }), "application/json; charset=utf-8");
+    return Results.Text(Envelope.Json(r ?? new { code = "DIA001", message = Lang.T("非法请求") }), "application/json; charset=utf-8");
 });
-object PayOk(object dt) => new { code = "SUCCESS", message = "成功", dt };
-object PayFail(string message) => new { code = "DIA001", message };
+object PayOk(object dt) => new { code = "SUCCESS", message = Lang.T("成功"), dt };
+object PayFail(string message) => new { code = "DIA001", message = Lang.T(message) };
 decimal M(decimal d) => d + 0.00m; // amounts go out with two decimals, as 79.00
 string Discount(decimal pay, decimal price) => pay < price ? (pay / price * 10).ToString("0.#") + "折" : "";
 decimal? Dec(string s) => decimal.TryParse(s, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out var d) ? d : null;

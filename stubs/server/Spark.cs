@@ -24,7 +24,7 @@ static class Spark
             if (title.Trim() == "") return Reply.Fail("请输入问题");
             if (r.I("titleLength") != title.Length) return Reply.Fail("非法请求");
             decimal price = Price(title.Length);
-            if (r.User.Balance < price) return Reply.Fail($"余额不足：需 {price:0.##} 点，当前余额 {r.User.Balance:0.##} 点", "DIA004");
+            if (r.User.Balance < price) return Reply.Fail(Lang.T("余额不足：需 {0} 点，当前余额 {1} 点", price.ToString("0.##"), r.User.Balance.ToString("0.##")), "DIA004");
             r.User.Spend(0, "AI面试 " + (title.Length > 20 ? title[..20] + "…" : title), price); // costType 0: no tariff of its own
             var a = new Answer { Id = Answers.Count + 1, A = r.User, Title = title, Price = price };
             Answers.Add(a);

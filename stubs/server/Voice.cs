@@ -30,7 +30,7 @@ static class Voice
                 allTypeList = Types, androidTypeList = Types, iosTypeList = Types, macTypeList = Types, winTypeList = Types, audioMaxSize = MaxMB, videoMaxSize = MaxMB,
                 explain = new[] { "支持的格式：wav 音频（PCM 编码）", $"文件大小不超过 {MaxMB} MB", "按音频时长计费：1点/分钟，不足一分钟按一分钟计，上传完成时扣除", "转写完成后可在历史记录中下载转写内容" },
             });
-            return Json(new { code = "SUCCESS", message = "成功", dt = env.Encrypt(plain), m5 = Envelope.Md5(plain) });
+            return Json(new { code = "SUCCESS", message = Lang.T("成功"), dt = env.Encrypt(plain), m5 = Envelope.Md5(plain) });
         });
         // The estimate: checks the file and the balance, and opens a job with the place and key of its upload.
         api("/voiceTranslate/calculateTranslateCost", true, r =>
@@ -38,10 +38,10 @@ static class Voice
             string name = r.S("fileName") ?? "", lang = r.S("language");
             if (!Types.Contains(Path.GetExtension(name).TrimStart('.').ToLowerInvariant())) return Reply.Fail("不支持的文件格式，仅支持 wav 音频");
             if (r.I("fileSize") <= 0 || r.I("durationSec") <= 0) return Reply.Fail("音频内容为空");
-            if (r.I("fileSize") > MaxMB << 20) return Reply.Fail($"文件大小不能超过 {MaxMB} MB");
+            if (r.I("fileSize") > MaxMB << 20) return Reply.Fail(Lang.T("文件大小不能超过 {0} MB", MaxMB));
             if (!Data.Langs.Any(l => l.Locale == lang)) return Reply.Fail("请选择音频语言");
             decimal price = Price(r.I("durationSec"));
-            if (r.User.Balance < price) return Reply.Fail($"余额不足：需 {price:0.##} 点，当前余额 {r.User.Balance:0.##} 点", "DIA004");
+            if (r.User.Balance < price) return Reply.Fail(Lang.T("余额不足：需 {0} 点，当前余额 {1} 点", price.ToString("0.##"), r.User.Balance.ToString("0.##")), "DIA004");
             var j = new Job { Id = Jobs.Count + 1, A = r.User, Name = name, Lang = lang, Size = r.I("fileSize"), Price = price, Key = $"voice/{r.User.Id}/{Guid.NewGuid():N}.wav" };
             Jobs.Add(j);
             return Reply.Ok(new { translateId = j.Id, translateTotalPriceStr = Points(price), uploadUrl = r.Base + "voiceTranslate/upload", objectName = j.Key });
@@ -66,10 +66,10 @@ static class Voice
             {
                 var user = st.User(c.Request.Headers["tk"]);
                 var j = Jobs.FirstOrDefault(x => x.Key == key && x.A == user && x.Status == 0);
-                if (user == null) return Json(new { code = "DIA005", message = "登录已失效，请重新登录" });
-                if (j == null || file == null || ms.Length != j.Size) return Json(new { code = "DIA001", message = "上传凭证无效或文件不一致" });
+                if (user == null) return Json(new { code = "DIA005", message = Lang.T("登录已失效，请重新登录") });
+                if (j == null || file == null || ms.Length != j.Size) return Json(new { code = "DIA001", message = Lang.T("上传凭证无效或文件不一致") });
                 j.Audio = ms.ToArray();
-                return Json(new { code = "SUCCESS", message = "成功" });
+                return Json(new { code = "SUCCESS", message = Lang.T("成功") });
             }
         });
         // The upload is over: the audio (if it came) is measured, the price by its real length charged, and the transcript made.
@@ -81,7 +81,7 @@ static class Voice
             string text = Transcribe(j.Audio, j.Lang.StartsWith("zh"), out double seconds);
             if (text == null) { j.Status = 3; return Reply.Fail("无法识别该音频，仅支持 PCM 编码的 wav 文件"); }
             j.Price = Price(seconds);
-            if (r.User.Balance < j.Price) { j.Status = 3; return Reply.Fail($"余额不足：需 {j.Price:0.##} 点，当前余额 {r.User.Balance:0.##} 点", "DIA004"); }
+            if (r.User.Balance < j.Price) { j.Status = 3; return Reply.Fail(Lang.T("余额不足：需 {0} 点，当前余额 {1} 点", j.Price.ToString("0.##"), r.User.Balance.ToString("0.##")), "DIA004"); }
             r.User.Spend(9, "音频转写 " + j.Name, j.Price);
             (j.Text, j.Status, j.Done) = (text, 1, DateTime.UtcNow.AddSeconds(WorkSeconds));
             return Reply.Ok();
@@ -104,8 +104,8 @@ static class Voice
             {
                 var user = st.User(c.Request.Headers["tk"]);
                 var j = Jobs.FirstOrDefault(x => x.Id == id && x.A == user);
-                if (user == null) return Json(new { code = "DIA005", message = "登录已失效，请重新登录" });
-                if (j == null || StatusOf(j) != 2) return Json(new { code = "DIA001", message = "转写尚未完成" });
+                if (user == null) return Json(new { code = "DIA005", message = Lang.T("登录已失效，请重新登录") });
+                if (j == null || StatusOf(j) != 2) return Json(new { code = "DIA001", message = Lang.T("转写尚未完成") });
                 return Results.Text(j.Text, "text/plain; charset=utf-8");
             }
         });
