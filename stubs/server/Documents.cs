@@ -30,7 +30,7 @@ static class Documents
     {
         api("/documentTranslate/getTranslateDescribe", true, r => Reply.Ok(new
         {
-            explain = new[] { "支持的格式：txt 纯文本文档（UTF-8 编码）", $"文件大小不超过 {MaxSize >> 20} MB", "按字数计费：0.1点/千字，不足一千字按一千字计，开始翻译时扣除", "翻译完成后可在历史记录中下载译文" },
+            explain = new[] { "支持的格式：txt 纯文本文档（UTF-8 编码）", "文件大小不超过 {0} MB", "按字数计费：0.1点/千字，不足一千字按一千字计，开始翻译时扣除", "翻译完成后可在历史记录中下载译文" }.Select(t => Lang.T(t, MaxSize >> 20)),
             value = new[] { new { contentTypes = new[] { "text/plain" }, fileExtensions = new[] { ".txt" }, format = "PlainText", versions = new string[0] } },
         }));
         api("/documentTranslate/checkTranslate", true, r =>
@@ -106,8 +106,8 @@ static class Documents
                 return new
                 {
                     id = d.Id, sourceFileName = d.Name, sourceFileUrl = Url(r.Base, d.SrcKey, d.Name), targetFileUrl = s == 3 ? Url(r.Base, d.OutKey, OutName(d)) : null, DrFileUrl = (string)null,
-                    targetLanguage = Data.Langs.First(l => l.Text == d.Tgt).TextName, totalCharacterCnt = d.Chars, translateStatus = s, translateStatusStr = StatusStr[s],
-                    translateTotalPrice = d.Price, translateTotalPriceStr = d.Price.ToString("0.##") + "点",
+                    targetLanguage = Lang.T(Data.Langs.First(l => l.Text == d.Tgt).TextName), totalCharacterCnt = d.Chars, translateStatus = s, translateStatusStr = Lang.T(StatusStr[s]),
+                    translateTotalPrice = d.Price, translateTotalPriceStr = Lang.Points(d.Price),
                 };
             });
             return Reply.Ok(new { list, total = mine.Count, pageNum = num, pageSize = size, pages = (mine.Count + size - 1) / size });

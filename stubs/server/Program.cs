@@ -128,10 +128,10 @@ Api("/meInfo/getMeInfo", true, r => Reply.Ok(new
 // The packages still held: not expired, minutes left.
 Api("/meInfo/getMeSetmealList", true, r => Reply.Ok(new
 {
-    list = r.User.HeldNow().Select(h => new { setmealName = h.Name, icon = "", endDate = h.Until.ToOffset(TimeSpan.FromHours(8)).ToString("yyyy-MM-dd HH:mm"), surplusDurationStr = $"{h.Minutes / 60}小时{h.Minutes % 60}分钟" }),
+    list = r.User.HeldNow().Select(h => new { setmealName = Lang.T(h.Name), icon = "", endDate = h.Until.ToOffset(TimeSpan.FromHours(8)).ToString("yyyy-MM-dd HH:mm"), surplusDurationStr = Lang.T("{0}小时{1}分钟", h.Minutes / 60, h.Minutes % 60) }),
 }));
 Api("/meInfo/getAzureVoiceRegionList", true, r =>
-    Reply.Ok(Data.Regions.Select(x => new { defaultRegion = x.Code == Data.DefaultRegion ? 1 : 0, description = x.Description, regionCode = x.Code, regionExplain = x.Explain })));
+    Reply.Ok(Data.Regions.Select(x => new { defaultRegion = x.Code == Data.DefaultRegion ? 1 : 0, description = Lang.T(x.Description), regionCode = x.Code, regionExplain = Lang.T(x.Explain) })));
 Api("/meInfo/updateRegionCode", true, r =>
 {
     string code = r.S("regionCode");
@@ -142,8 +142,8 @@ Api("/meInfo/updateRegionCode", true, r =>
 // languageType: 11 (and 1, 6) speech languages as locales; 12 (and 2, 3, 4) text languages.
 Api("/transLangue/getLanguageList", true, r => Reply.Ok(r.I("languageType") switch
 {
-    1 or 6 or 11 => Data.Langs.Select(l => new { languageCode = l.Locale, languageName = l.LocaleName, languageInitial = l.Initial }).ToList(),
-    2 or 3 or 4 or 12 => Data.Langs.Select(l => new { languageCode = l.Text, languageName = l.TextName, languageInitial = l.Initial }).ToList(),
+    1 or 6 or 11 => Data.Langs.Select(l => new { languageCode = l.Locale, languageName = Lang.T(l.LocaleName), languageInitial = l.Initial }).ToList(),
+    2 or 3 or 4 or 12 => Data.Langs.Select(l => new { languageCode = l.Text, languageName = Lang.T(l.TextName), languageInitial = l.Initial }).ToList(),
     _ => [],
 }));
 // Swaps the pair: the new source is the speech language of the old target, and the other way round.
@@ -152,17 +152,17 @@ Api("/transLangue/switchLanguage", true, r =>
     var from = Data.Langs.FirstOrDefault(l => l.Text == r.S("toCode"));
     var to = Data.Langs.FirstOrDefault(l => l.Locale == r.S("fromCode"));
     if (from == null || to == null) return Reply.Fail("该语言不支持互换");
-    return Reply.Ok(new { fromCode = from.Locale, fromCodeName = from.LocaleName, toCode = to.Text, toCodeName = to.TextName });
+    return Reply.Ok(new { fromCode = from.Locale, fromCodeName = Lang.T(from.LocaleName), toCode = to.Text, toCodeName = Lang.T(to.TextName) });
 });
-Api("/expense/getExpenseListForWin", true, r => Reply.Ok(Data.Tariffs.Select(t => new { costType = t.Type, title = t.Title, explains = t.Explains })));
+Api("/expense/getExpenseListForWin", true, r => Reply.Ok(Data.Tariffs.Select(t => new { costType = t.Type, title = Lang.T(t.Title), explains = Lang.T(t.Explains) })));
 Api("/cost/getRechargeDetailList", true, r =>
 {
     int num = Math.Max(1, r.I("pageNum")), size = r.I("pageSize") > 0 ? r.I("pageSize") : 10;
     var list = r.User.Recharges.OrderByDescending(x => x.Id).Skip((num - 1) * size).Take(size).Select(x => new
     {
-        balanceStr = x.Balance.ToString("0.##"), createTime = x.Time.ToString(), rechargeId = x.Id, rechargeMoneyStr = x.MoneyStr,
+        balanceStr = x.Balance.ToString("0.##"), createTime = x.Time.ToString(), rechargeId = x.Id, rechargeMoneyStr = Lang.Composed(x.MoneyStr, true),
         createTimeStr = DateTimeOffset.FromUnixTimeMilliseconds(x.Time).ToOffset(TimeSpan.FromHours(8)).ToString("yyyy-MM-dd HH:mm:ss"),
-        rechargeType = x.Type, rechargeTypeStr = x.TypeStr, recharStuas = "充值成功",
+        rechargeType = x.Type, rechargeTypeStr = Lang.Composed(x.TypeStr, true), recharStuas = Lang.T("充值成功"),
     });
     return Reply.Ok(new { list, total = r.User.Recharges.Count, pageSize = size });
 });
@@ -173,8 +173,8 @@ Api("/cost/getExpendDetailList", true, r =>
     string T(long ms) => DateTimeOffset.FromUnixTimeMilliseconds(ms).ToOffset(TimeSpan.FromHours(8)).ToString("yyyy-MM-dd HH:mm:ss");
     var list = r.User.Expends.OrderByDescending(x => x.Id).Skip((num - 1) * size).Take(size).Select(x => new
     {
-        consumeMoneyStr = x.Points.ToString("0.##") + "点", costType = x.CostType, orderId = x.Id, orderName = x.Name, orderNum = x.Num,
-        startDate = T(x.Start), endDate = T(x.End), translateTime = $"{(x.End - x.Start) / 60000}分{(x.End - x.Start) / 1000 % 60}秒",
+        consumeMoneyStr = Lang.Points(x.Points), costType = x.CostType, orderId = x.Id, orderName = Lang.Composed(x.Name, false), orderNum = x.Num,
+        startDate = T(x.Start), endDate = T(x.End), translateTime = Lang.T("{0}分{1}秒", (x.End - x.Start) / 60000, (x.End - x.Start) / 1000 % 60),
     });
     return Reply.Ok(new { list, total = r.User.Expends.Count, pageNum = num, pageSize = size, pages = (r.User.Expends.Count + size - 1) / size });
 });
@@ -210,7 +210,7 @@ void Pay(string path, Func<Req, object> f) => app.MapPost(path, async (HttpConte
 object PayOk(object dt) => new { code = "SUCCESS", message = Lang.T("成功"), dt };
 object PayFail(string message) => new { code = "DIA001", message = Lang.T(message) };
 decimal M(decimal d) => d + 0.00m; // amounts go out with two decimals, as 79.00
-string Discount(decimal pay, decimal price) => pay < price ? (pay / price * 10).ToString("0.#") + "折" : "";
+string Discount(decimal pay, decimal price) => pay < price ? Lang.T("{0}折", (pay / price * 10).ToString("0.#"), ((1 - pay / price) * 100).ToString("0")) : "";
 decimal? Dec(string s) => decimal.TryParse(s, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out var d) ? d : null;
 // An unpaid order at the server's own price; its QR is the order's URL on this server.
 object NewOrder(Req r, Account a, string method, decimal price, decimal points, Data.Pack pack)
@@ -221,21 +221,21 @@ object NewOrder(Req r, Account a, string method, decimal price, decimal points, 
 }
 Pay("/websitePay/getPointList", r => PayOk(new
 {
-    description = "1元=10点，点数长期有效", discount = 0,
+    description = Lang.T("1元=10点，点数长期有效"), discount = 0,
     pointDetailsList = Data.PointPacks.Select(row => row.Select(p => new
     {
-        discount = Discount(p.Pay, p.Price), payMoney = M(p.Pay), payMoneyStr = p.Pay.ToString("0.00"), point = p.Point.ToString(), pointStr = p.Point + "点",
-        pointDesc = p.Pay < p.Price ? $"立省{p.Price - p.Pay:0.##}元" : "", pointId = p.Id, price = p.Price.ToString("0.00"), priceStr = p.Price.ToString("0.00"),
+        discount = Discount(p.Pay, p.Price), payMoney = M(p.Pay), payMoneyStr = p.Pay.ToString("0.00"), point = p.Point.ToString(), pointStr = Lang.Points(p.Point),
+        pointDesc = p.Pay < p.Price ? Lang.T("立省{0}元", (p.Price - p.Pay).ToString("0.##")) : "", pointId = p.Id, price = p.Price.ToString("0.00"), priceStr = p.Price.ToString("0.00"),
     })),
 }));
 Pay("/websitePay/getSetmealList", r => PayOk(Data.Setmeals.Select(g => new
 {
-    title = g.Title,
+    title = Lang.T(g.Title),
     setmealDetailsList = g.Packs.Select(p => new
     {
-        costType = p.CostType, costTypeStr = p.CostType == 11 ? "高精版" : "普通版", currentPrice = M(p.Price), currentPriceStr = p.Price.ToString("0.00"), dayNum = p.Days + "天",
+        costType = p.CostType, costTypeStr = Lang.T(p.CostType == 11 ? "高精版" : "普通版"), currentPrice = M(p.Price), currentPriceStr = p.Price.ToString("0.00"), dayNum = Lang.T("{0}天", p.Days),
         discount = Discount(p.Price, p.Orig), duration = p.Minutes, origPrice = M(p.Orig), origPriceStr = p.Orig.ToString("0.00"), setmealId = p.Id, setmealImg = "",
-        setmealName = p.Name, setmealType = p.Type, setmealTypeStr = p.Type == 2 ? "时长套餐" : "月卡套餐",
+        setmealName = Lang.T(p.Name), setmealType = p.Type, setmealTypeStr = Lang.T(p.Type == 2 ? "时长套餐" : "月卡套餐"),
     }),
 })));
 foreach (var (path, method) in new[] { ("createQrcodePointRechargeAliOrder2", "支付宝"), ("createWebsiteRechargeWxOrder", "微信") })
@@ -277,7 +277,7 @@ app.MapPost("/test/pay/{no}", (string no) =>
     }
 });
 
-Api("/system/getBanner", false, r => Reply.Ok(new[] { new { bannerFlag = "1", imgUrl = r.Base + "banner.png", title = "文档翻译", toUrl = r.Base + "banner.png" } }));
+Api("/system/getBanner", false, r => Reply.Ok(new[] { new { bannerFlag = "1", imgUrl = r.Base + "banner.png", title = Lang.T("文档翻译"), toUrl = r.Base + "banner.png" } }));
 app.MapGet("/banner.png", () => Results.Bytes(Png.Banner(), "image/png"));
 Api("/system/chkAppUpd", false, r =>
 {

@@ -28,7 +28,7 @@ static class Voice
             string plain = Envelope.Json(new
             {
                 allTypeList = Types, androidTypeList = Types, iosTypeList = Types, macTypeList = Types, winTypeList = Types, audioMaxSize = MaxMB, videoMaxSize = MaxMB,
-                explain = new[] { "支持的格式：wav 音频（PCM 编码）", $"文件大小不超过 {MaxMB} MB", "按音频时长计费：1点/分钟，不足一分钟按一分钟计，上传完成时扣除", "转写完成后可在历史记录中下载转写内容" },
+                explain = new[] { "支持的格式：wav 音频（PCM 编码）", "文件大小不超过 {0} MB", "按音频时长计费：1点/分钟，不足一分钟按一分钟计，上传完成时扣除", "转写完成后可在历史记录中下载转写内容" }.Select(t => Lang.T(t, MaxMB)),
             });
             return Json(new { code = "SUCCESS", message = Lang.T("成功"), dt = env.Encrypt(plain), m5 = Envelope.Md5(plain) });
         });
@@ -92,7 +92,7 @@ static class Voice
             var mine = Jobs.Where(j => j.A == r.User && j.Status >= 0).OrderByDescending(j => j.Id).ToList();
             var list = mine.Skip((num - 1) * size).Take(size).Select(j => new
             {
-                id = j.Id, fileName = j.Name, translateStatus = StatusOf(j), translateStatusStr = StatusStr[StatusOf(j)], translateTotalPriceStr = Points(j.Price), DrFileUrl = (string)null,
+                id = j.Id, fileName = j.Name, translateStatus = StatusOf(j), translateStatusStr = Lang.T(StatusStr[StatusOf(j)]), translateTotalPriceStr = Points(j.Price), DrFileUrl = (string)null,
                 translateTime = new DateTimeOffset(j.Time).ToOffset(TimeSpan.FromHours(8)).ToString("yyyy-MM-dd HH:mm:ss"),
             });
             return Reply.Ok(new { list, total = mine.Count, pageNum = num, pageSize = size, pages = (mine.Count + size - 1) / size });
@@ -111,7 +111,7 @@ static class Voice
         });
     }
 
-    static string Points(decimal p) => p.ToString("0.##") + "点";
+    static string Points(decimal p) => Lang.Points(p);
 
     // The WAV's PCM (8 or 16 bit, channels mixed) cut into utterances; null when it is no such WAV.
     static string Transcribe(byte[] b, bool zh, out double seconds)
