@@ -87,6 +87,26 @@ namespace cylanex.Tests
         }
 
         [Fact]
+        public void EnglishPackagePageFillsAllFourGroupsWithTheNamesInTwoLines()
+        {
+            server.Register("13900130003", "pass-l");
+            new LgoinService().Login("13900130003", "pass-l");
+            QtLang.SetShowLang("en"); // the language header of the page's request
+            using (var host = new Form())
+            {
+                var page = new TaoCanCZ43();
+                host.Controls.Add(page);
+                host.Show();
+                page.Show();
+                var buttons = page.Controls.Find("uiPanel1", true)[0].Controls.OfType<UIButton>().ToList();
+                Assert.Equal(new[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10 }, buttons.Select(b => b.TabIndex)); // the setmealIds of the four groups
+                Assert.Equal("Standard\n 5 Hours\n 30 days", buttons[3].Text);
+                Assert.Equal("    Standard\n     Quarterly\n90 days", buttons[9].Text);
+                Assert.Equal("Standard Hours", Text(page, "uiLabel5"));
+            }
+        }
+
+        [Fact]
         public void TheChosenLanguageIsKeptForTheNextStart()
         {
             QtLang.SetShowLang("en");
