@@ -44,7 +44,7 @@ static class Voice
             if (r.User.Balance < price) return Reply.Fail(Lang.T("余额不足：需 {0} 点，当前余额 {1} 点", price.ToString("0.##"), r.User.Balance.ToString("0.##")), "DIA004");
             var j = new Job { Id = Jobs.Count + 1, A = r.User, Name = name, Lang = lang, Size = r.I("fileSize"), Price = price, Key = $"voice/{r.User.Id}/{Guid.NewGuid():N}.wav" };
             Jobs.Add(j);
-            return Reply.Ok(new { translateId = j.Id, translateTotalPriceStr = Points(price), uploadUrl = r.Base + "voiceTranslate/upload", objectName = j.Key });
+            return Reply.Ok(new { translateId = j.Id, translateTotalPriceStr = Lang.Points(price), uploadUrl = r.Base + "voiceTranslate/upload", objectName = j.Key });
         });
         Job Find(Req r, int status) => Jobs.FirstOrDefault(j => j.Id == r.I("translateId") && j.Key == r.S("objectName") && j.A == r.User && j.Status == status);
         api("/voiceTranslate/startUploadFile", true, r =>
@@ -92,7 +92,7 @@ static class Voice
             var mine = Jobs.Where(j => j.A == r.User && j.Status >= 0).OrderByDescending(j => j.Id).ToList();
             var list = mine.Skip((num - 1) * size).Take(size).Select(j => new
             {
-                id = j.Id, fileName = j.Name, translateStatus = StatusOf(j), translateStatusStr = Lang.T(StatusStr[StatusOf(j)]), translateTotalPriceStr = Points(j.Price), DrFileUrl = (string)null,
+                id = j.Id, fileName = j.Name, translateStatus = StatusOf(j), translateStatusStr = Lang.T(StatusStr[StatusOf(j)]), translateTotalPriceStr = Lang.Points(j.Price), DrFileUrl = (string)null,
                 translateTime = new DateTimeOffset(j.Time).ToOffset(TimeSpan.FromHours(8)).ToString("yyyy-MM-dd HH:mm:ss"),
             });
             return Reply.Ok(new { list, total = mine.Count, pageNum = num, pageSize = size, pages = (mine.Count + size - 1) / size });
@@ -110,8 +110,6 @@ static class Voice
             }
         });
     }
-
-    static string Points(decimal p) => Lang.Points(p);
 
     // The WAV's PCM (8 or 16 bit, channels mixed) cut into utterances; null when it is no such WAV.
     static string Transcribe(byte[] b, bool zh, out double seconds)
