@@ -63,8 +63,8 @@ namespace cylanex
                     {
                         ChkAppUpdVo tastVo = JsonConvert.DeserializeObject<ChkAppUpdVo>(a);
 
-                        qjbl.isShowDocumentTranslate = tastVo.isShowDocumentTranslate;
-                        qjbl.isShowvoiceTranslate = tastVo.isShowvoiceTranslate;
+                        qjbl.isShowDocumentTranslate = tastVo?.isShowDocumentTranslate ?? qjbl.isShowDocumentTranslate;
+                        qjbl.isShowvoiceTranslate = tastVo?.isShowvoiceTranslate ?? qjbl.isShowvoiceTranslate;
                         if (tastVo != null && tastVo.lastVer != null)
                         {
                             qjbl.appVer = tastVo.lastVer;
@@ -105,7 +105,7 @@ namespace cylanex
         private static string RecordPath = new DirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData)).FullName + @"\ourTranslator\download";
         private void uiButton1_Click(object sender, EventArgs e)
         {
-            if (string.IsNullOrEmpty(RecordPath + Path.GetFileName(qjbl.updateVerUrl)))
+            if (string.IsNullOrEmpty(Path.GetFileName(qjbl.updateVerUrl)))
             {
                 return;
             }
@@ -138,14 +138,23 @@ namespace cylanex
                     client.DownloadProgressChanged += client_DownloadProgressChanged;//订阅下载进度更新事件
                     client.DownloadFileAsync(new Uri(file.Url), file.SavePath, file.FileName);//下载第二个参数为下载后存放路径。第三个参数为下载文件信息
                 }
-                catch
+                catch (Exception err)
                 {
+                    Log4net.WriteLog("下载失败".Mu(), err);
+                    ShowErrorTip("下载失败".Mu());
                 }
             }
         }
         private void client_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)//下载文件完成事件
         {
-            if (e.UserState != null)
+            ((WebClient)sender).Dispose();
+            if (e.Error != null || e.Cancelled)
+            {
+                uiProcessBar1.Hide();
+                uiButton1.Show();
+                ShowErrorTip("下载失败".Mu());
+            }
+            else if (e.UserState != null)
             {
                 ShowSuccessTip("下载完成,准备安装...".Mu());
                 uiProcessBar1.Hide();

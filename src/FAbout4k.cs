@@ -58,8 +58,8 @@ namespace cylanex
                     if (obj.m5.Equals(m5))
                     {
                         ChkAppUpdVo mo = Newtonsoft.Json.JsonConvert.DeserializeObject<ChkAppUpdVo>(jiem); 
-                        qjbl.isShowDocumentTranslate = mo.isShowDocumentTranslate;
-                        qjbl.isShowvoiceTranslate = mo.isShowvoiceTranslate;
+                        qjbl.isShowDocumentTranslate = mo?.isShowDocumentTranslate ?? qjbl.isShowDocumentTranslate;
+                        qjbl.isShowvoiceTranslate = mo?.isShowvoiceTranslate ?? qjbl.isShowvoiceTranslate;
                         if (mo != null && mo.lastVer != null)
                         {                               
                             qjbl.appVer = mo.lastVer;
@@ -132,16 +132,24 @@ namespace cylanex
                     client.DownloadProgressChanged += new System.Net.DownloadProgressChangedEventHandler(this.client_DownloadProgressChanged);
                     client.DownloadFileAsync(new Uri(task.Url), task.SavePath, task.FileName);
                 }
-                catch
+                catch (Exception ex)
                 {
-
+                    Log4net.WriteLog("下载失败".Mu(), ex);
+                    ShowErrorTip("下载失败".Mu(), 1000, true);
                 }
             }
         }
 
         private void client_DownloadFileCompleted(object sender, System.ComponentModel.AsyncCompletedEventArgs e)
         {
-            if (e.UserState != null)
+            ((System.Net.WebClient)sender).Dispose();
+            if (e.Error != null || e.Cancelled)
+            {
+                uiProcessBar1.Hide();
+                uiButton1.Show();
+                ShowErrorTip("下载失败".Mu(), 1000, true);
+            }
+            else if (e.UserState != null)
             {
                 ShowSuccessTip("下载完成,准备安装...".Mu(), 1000, true);
                 uiProcessBar1.Hide();

@@ -155,6 +155,14 @@ namespace cylanex.Tests
                 Pump(500);
                 Assert.Equal("1.3.0.0版本已经上线，快去更新吧！", Find<UILabel>(f, "uiLabel3").Text);
                 Assert.Equal(qjbl.Https + "download/cylaNex.exe", qjbl.updateVerUrl);
+                // A download that fails (here a missing file) starts nothing and gives the update button back.
+                var about = new FAbout4k();
+                about.Show();
+                Find<UIButton>(about, "uiButton1").Hide();
+                about.DownLoad(qjbl.Https + "download/missing.exe", System.IO.Path.GetTempPath());
+                Pump(2000);
+                Assert.True(Find<UIButton>(about, "uiButton1").Visible);
+                about.Close();
                 f.Close();
 
                 qjbl.appCurVer = current;

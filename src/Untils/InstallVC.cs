@@ -57,7 +57,7 @@ namespace cylanex.Untils
             {
                 Directory.CreateDirectory(RecordPath);
             }
-            if (System.IO.Directory.Exists(RecordPath + "\\vcredistx64.exe"))
+            if (System.IO.File.Exists(RecordPath + "\\vcredistx64.exe"))
             {
                 System.IO.File.Delete(RecordPath + "\\vcredistx64.exe");
             }
@@ -74,7 +74,7 @@ namespace cylanex.Untils
                     WebClient client = new WebClient();
                     client.DownloadFileCompleted += (sender, e) =>
                     {
-                        if (e.UserState != null)
+                        if (e.UserState != null && e.Error == null && !e.Cancelled)
                         {
                             Process.Start(RecordPath + "\\vcredistx64.exe");
                             Environment.Exit(0);
