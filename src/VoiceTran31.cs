@@ -115,7 +115,7 @@ namespace cylanex
         }
 
         /// <summary>
-        /// The cost of the chosen file in the chosen language; a new service each time, because on failure it would give the earlier price.
+        /// The cost of the chosen file in the chosen language (null when it cannot be had).
         /// </summary>
         private void CalculateCost()
         {

@@ -82,6 +82,7 @@ namespace cylanex.Tests
             Find<CheckBox>(login, "uiCheckBox1").Checked = true;
             Click(login, "uiButton1");
             AssertLoggedIn();
+            Assert.Equal("", Settings.Default.mima); // the password is not kept in the settings file
             Assert.True(login.IsDisposed);
             Assert.Null(FLogin4K.fLogin4k); // the next logout opens a new one
         }

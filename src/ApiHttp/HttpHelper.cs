@@ -204,8 +204,9 @@ namespace cylanex.ApiHttp
             try
             {
                 HttpClient client = new HttpClient();
-                string responseString = client.PostAsync(url + "?key=" + key, content).Result.Content.ReadAsStringAsync().Result;
-                result.StatusCode = HttpStatusCode.OK;
+                HttpResponseMessage response = client.PostAsync(url + "?key=" + key, content).Result;
+                string responseString = response.Content.ReadAsStringAsync().Result;
+                result.StatusCode = response.StatusCode;
                 result.Html = responseString;
             }
             catch (Exception exception)

@@ -85,7 +85,7 @@ namespace cylanex.EncryptHelper
 
                 return parseByte2HexStr(rt); ;
             }
-            return parseByte2HexStr(rt); ;
+            return "";
         }
 
         #endregion
@@ -96,6 +96,7 @@ namespace cylanex.EncryptHelper
         /// </summary>
         public static string Decrypt(string toDecrypt)
         {
+            if (string.IsNullOrEmpty(toDecrypt)) return "";
             byte[] keyArray = UTF8Encoding.UTF8.GetBytes(qjbl.key);
             byte[] toEncryptArray = parseHexStr2Byte(toDecrypt);
             rDel = new RijndaelManaged();

@@ -58,6 +58,7 @@ namespace cylanex.Service
                     {
                         return datasFrom;
                     }
+                    datasFrom = null;
 
                 }
             }
@@ -105,6 +106,7 @@ namespace cylanex.Service
                     {
                         return datasTo;
                     }
+                    datasTo = null;
 
                 }
             }

@@ -210,11 +210,11 @@ namespace cylanex.Service
                             Settings.Default.token = qjbl.token;
                             Settings.Default.md5 = apiResult.m5;
                             Settings.Default.zh = accountNum;
-                            Settings.Default.mima = accountPwd;
+                            Settings.Default.mima = "";
                             Settings.Default.Save();
                             return apiResult;
                         }
-
+                        apiResult = null;
                     }
                     else
                     {

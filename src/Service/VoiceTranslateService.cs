@@ -18,8 +18,7 @@ namespace cylanex.Service
         VoiceTranslateBo voiceTranslateBo;
         PageInfo<GetVoiceTranslateListVo> pageInfo;
         /// <summary>
-        /// On failure this returns the last value stored in calculateTranslate, so a caller can get
-        /// an earlier job's price, or null if no call has succeeded yet.
+        /// On failure, or when the reply's MD5 does not match, this returns null.
         /// </summary>
         public CalculateTranslateCostVo GetcalculateTranslateCost(CalculateTranslateCostPo model)
         {
@@ -52,8 +51,6 @@ namespace cylanex.Service
                 if (TokenUitilsCode.GetTokenVerifyCode(apiResult.code) && apiResult.code.Equals(ApiEnum.成功))
                 {
                     String resultData = SymmetryEncrypt.Decrypt(apiResult.dt);
-                    // calculateTranslate is set before the MD5 check, so the fallback return below
-                    // yields this value even when m5 does not match.
                     calculateTranslate = JsonConvert.DeserializeObject<CalculateTranslateCostVo>(resultData);
                     string md5 = SymmetryEncrypt.GetMD5(resultData);
                     // The MD5 is taken over the decrypted text, so m5 must match the plain JSON,
@@ -72,7 +69,7 @@ namespace cylanex.Service
                 Log4net.WriteLog("计算识别价格".Mu(), ex);
             }
 
-            return calculateTranslate;
+            return null;
         }
         /// <summary>
         /// A type of 1 posts to the start-upload endpoint, and any other value posts to the

@@ -20,7 +20,7 @@ namespace cylanex.Untils
         public static string GetTimestamp()
         {
             TimeSpan ts = DateTime.Now.ToUniversalTime() - new DateTime(1970, 1, 1);
-            return ts.TotalSeconds.ToString();
+            return ((long)ts.TotalSeconds).ToString();
         }
 
     }

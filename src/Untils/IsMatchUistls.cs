@@ -10,7 +10,7 @@ namespace cylanex.Untils
         /// </summary>
         public static bool isPhone(string phone)
         {
-            if (phone.Length == 11 && phone.Substring(0, 1) == "1")
+            if (phone.Length == 11 && phone.Substring(0, 1) == "1" && phone.All(c => c >= '0' && c <= '9'))
             {
                 return true;
             }
@@ -21,7 +21,7 @@ namespace cylanex.Untils
         /// </summary>
         public static bool isEnmil(string enmil)
         {
-            return System.Text.RegularExpressions.Regex.IsMatch(enmil, @"[\w!#$%&'*+/=?^_`{|}~-]+(?:\.[\w!#$%&'*+/=?^_`{|}~-]+)*@(?:[\w](?:[\w-]*[\w])?\.)+[\w](?:[\w-]*[\w])?");
+            return System.Text.RegularExpressions.Regex.IsMatch(enmil, @"^[\w!#$%&'*+/=?^_`{|}~-]+(?:\.[\w!#$%&'*+/=?^_`{|}~-]+)*@(?:[\w](?:[\w-]*[\w])?\.)+[\w](?:[\w-]*[\w])?$");
         }
 
         /// <summary>

@@ -24,30 +24,28 @@ namespace cylanex.Untils
         /// <returns>mac地址</returns>
         public static string GetMacByWmi()
         {
-            // Each fallback runs only when the step before it throws; an empty or null result is
-            // returned as is and does not move on to the next way.
+            // Each fallback runs when the step before it throws or finds no address.
             var macAddr = string.Empty;
             try
             {
-                // This method catches its own exceptions and returns the value built so far, so in
-                // practice the WMI, ipconfig and random ways are reached only if something outside
-                // its try throws.
+                // This method catches its own exceptions and returns the value built so far; an empty
+                // one moves on to the WMI, ipconfig and random ways.
                 macAddr = GetMacByNetworkInterface();//第一种方式
-                return macAddr;
+                return string.IsNullOrEmpty(macAddr) ? throw new InvalidOperationException() : macAddr;
             }
             catch (System.Exception)
             {
                 try
                 {
                     macAddr = GetMacByWmiStr();//第二种方式
-                    return macAddr;
+                    return string.IsNullOrEmpty(macAddr) ? throw new InvalidOperationException() : macAddr;
                 }
                 catch (System.Exception)
                 {
                     try
                     {
                         macAddr = GetMacByIpConfig();//第三种方式
-                        return macAddr;
+                        return string.IsNullOrEmpty(macAddr) ? throw new InvalidOperationException() : macAddr;
                     }
                     catch (System.Exception)
                     {
@@ -69,11 +67,11 @@ namespace cylanex.Untils
             var random = new Random();
             var buffer = new byte[6];
             random.NextBytes(buffer);
-            // Byte index 3 is forced to 2, so the fourth pair of the result always reads "02",
-            // e.g. "A1:B2:C3:02:9F:10".
-            buffer[3] = 2; // 设置第一部分卡识别名
+            // The first byte is 2 (a locally administered, unicast address), so the result always
+            // starts with "02", e.g. "02:B2:C3:D4:9F:10".
+            buffer[0] = 2; // 设置第一部分卡识别名
             var result = new byte[2];
-            // Bytes 4 and 5 are redrawn from a second random buffer; bytes 0 to 2 keep the values
+            // Bytes 4 and 5 are redrawn from a second random buffer; bytes 1 to 3 keep the values
             // from the first draw.
             random.NextBytes(result);
             buffer[4] = result[0];

@@ -17,10 +17,10 @@ namespace cylanex.Untils
             }
             try
             {
-                WebClient webClient = new WebClient();
+                using (WebClient webClient = new WebClient())
                 using (MemoryStream ms = new MemoryStream(webClient.DownloadData(url)))
                 {
-                    image = Image.FromStream(ms);
+                    image = Image.FromStream(new MemoryStream(ms.ToArray())); // an image reads its stream as long as it lives: this one stays open
                     Settings.Default.ToXiangURL = url;
                     Settings.Default.ToXiang = image;
                     Settings.Default.Save();
