@@ -188,6 +188,8 @@ namespace cylanex
                 leftFlag = true;
                 ReleaseCapture();
                 SendMessage(base.Handle, 0xA1, (IntPtr)0x2, (IntPtr)0);
+                // 系统的移动循环吃掉了松开消息：返回时左键已松开则不再跟随鼠标
+                leftFlag = Control.MouseButtons == MouseButtons.Left;
             }
         }
 

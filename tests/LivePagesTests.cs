@@ -126,5 +126,21 @@ namespace cylanex.Tests
             Assert.DoesNotContain(page.uiFlowLayoutPanel1.Panel.Controls.OfType<Label>(), l => l.Text.StartsWith("["));
             Stop(page);
         }
+
+        // A press on the high precision strip goes to the system's move loop, which keeps the release: the strip does not
+        // follow the pointer afterwards.
+        [Fact]
+        public void HighPrecisionStripStopsFollowingThePointerAfterTheSystemMove()
+        {
+            var page = (GJFY124K)main.GetPage(12);
+            page.uiSwitch1.Active = true;
+            Application.DoEvents();
+            page.Location = new Point(100, 100);
+            typeof(GJFY124K).GetMethod("GJFY124K_MouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { page, new MouseEventArgs(MouseButtons.Left, 1, 3, 100, 0) });
+            Cursor.Position = new Point(700, 500);
+            typeof(GJFY124K).GetMethod("GJFY124K_MouseMove", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { page, new MouseEventArgs(MouseButtons.None, 0, 600, 400, 0) });
+            Assert.Equal(new Point(100, 100), page.Location);
+            page.Dispose();
+        }
     }
 }
