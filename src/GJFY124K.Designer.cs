@@ -55,7 +55,7 @@ namespace cylanex
             if (m.Msg == WM_NCHITTEST && uiSwitch1.Active)
             {
                 // 判断鼠标是否在窗体的可调整大小区域内
-                Point pos = this.PointToClient(new Point(m.LParam.ToInt32() & 0xFFFF, m.LParam.ToInt32() >> 16));
+                Point pos = this.PointToClient(new Point((short)m.LParam.ToInt64(), (short)(m.LParam.ToInt64() >> 16)));
 
                 // 判断鼠标所在的窗体边缘区域
                 if (pos.X <= CORNER_RADIUS && pos.Y <= CORNER_RADIUS)

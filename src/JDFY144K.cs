@@ -171,7 +171,7 @@ namespace cylanex
                         // LParam packs the cursor's screen position, with X in the low 16 bits and
                         // Y in the high bits. It is turned into client coordinates before
                         // comparing against the window size.
-                        Point pos = PointToClient(new Point(m.LParam.ToInt32() & 0xFFFF, m.LParam.ToInt32() >> 16));
+                        Point pos = PointToClient(new Point((short)m.LParam.ToInt64(), (short)(m.LParam.ToInt64() >> 16)));
                         // 判断鼠标是否在窗体的边缘
                         if (pos.X <= CORNER_RADIUS && pos.Y <= CORNER_RADIUS)
                         {

@@ -51,7 +51,7 @@ namespace cylanex
                 if (uiSwitch1.Active)
                 {
                     // 获取鼠标相对于窗体的位置
-                    Point clientPosition = PointToClient(new Point(m.LParam.ToInt32() & 0xffff, m.LParam.ToInt32() >> 16));
+                    Point clientPosition = PointToClient(new Point((short)m.LParam.ToInt64(), (short)(m.LParam.ToInt64() >> 16)));
 
                     // 判断是否在圆角区域内拖动
                     if (clientPosition.X <= CORNER_RADIUS && clientPosition.Y <= CORNER_RADIUS)
