@@ -12,8 +12,8 @@ namespace cylanex.Untils
         public const int HWND_TOP = 0;
         public const int HWND_BOTTOM = 1;
         /// <summary>
-        /// -1 places the window above all non-topmost windows and keeps it there; HWND_TOP below
-        /// only raises it and removes no topmost state.
+        /// -1 places the window above all non-topmost windows and keeps it there; HWND_NOTOPMOST
+        /// (-2) below removes that state again.
         /// </summary>
         public const int HWND_TOPMOST = -1;
         public const int HWND_NOTOPMOST = -2;
@@ -32,8 +32,8 @@ namespace cylanex.Untils
         {
             WindowRect outWindow = new WindowRect();
             GetWindowRect(hWnd, out outWindow);
-            // HWND_TOP raises the window without giving it topmost status.
-            SetWindowPos(hWnd, (IntPtr)HWND_TOP, outWindow.Left, outWindow.Top, (outWindow.Right - outWindow.Left), (outWindow.Bottom - outWindow.Top), 0);
+            // HWND_NOTOPMOST places the window above all non-topmost windows and clears its topmost status.
+            SetWindowPos(hWnd, (IntPtr)HWND_NOTOPMOST, outWindow.Left, outWindow.Top, (outWindow.Right - outWindow.Left), (outWindow.Bottom - outWindow.Top), 0);
         }
     }
 }
