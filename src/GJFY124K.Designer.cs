@@ -134,8 +134,12 @@ namespace cylanex
             path.AddArc(this.Width - CORNER_RADIUS, this.Height - CORNER_RADIUS, CORNER_RADIUS, CORNER_RADIUS, 0, 90);
             path.AddArc(0, this.Height - CORNER_RADIUS, CORNER_RADIUS, CORNER_RADIUS, 90, 90);
             Region region = new Region(path);
+            path.Dispose();
+            Region oldRegion = this.Region;
             this.Region = region;
+            oldRegion?.Dispose(); // Mono 的 Region 赋值不释放被替换的区域
             e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
+            base.OnPaint(e);
         }
 
         private void uiButton1_Click(object sender, EventArgs e)

@@ -64,8 +64,12 @@ namespace cylanex
             gp.AddArc(this.Width - 25, this.Height - 25, 25, 25, 0, 90);
             gp.AddArc(0, this.Height - 25, 25, 25, 90, 90);
             Region region = new Region(gp);
+            gp.Dispose();
+            Region oldRegion = this.Region;
             this.Region = region;
+            oldRegion?.Dispose(); // Mono 的 Region 赋值不释放被替换的区域
             e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
+            base.OnPaint(e);
         }
 
         #region 启动字幕

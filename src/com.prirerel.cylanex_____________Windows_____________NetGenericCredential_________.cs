@@ -134,8 +134,12 @@ namespace cylanex
             // The window Region is rebuilt on every paint, so the clip always follows the current
             // Width and Height after a resize.
             System.Drawing.Region region = new System.Drawing.Region(path);
+            path.Dispose();
+            System.Drawing.Region oldRegion = this.Region;
             this.Region = region;
+            oldRegion?.Dispose(); // Mono 的 Region 赋值不释放被替换的区域
             e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
+            base.OnPaint(e);
         }
 
         private void uiButton1_Click(object sender, EventArgs e)
