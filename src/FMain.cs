@@ -30,7 +30,9 @@ namespace cylanex
         public FMain()
         {
             // Lets background threads touch these controls without WinForms raising a cross-thread
-            // exception. The translation pages and the balance refresh rely on this.
+            // exception. The login windows run on a thread of their own and reach this form and its
+            // pages (LgoinService.CloseFmain, Setup114K.GetAzureVioceRLoad); the translation pages and
+            // the balance refresh marshal through Invoke.
             InitializeComponent();
             CheckForIllegalCrossThreadCalls = false;
             // The page objects created here are later fetched with GetPage(n), using n = menu tag
