@@ -55,7 +55,7 @@ namespace cylanex
             if (m.Msg == WM_NCHITTEST && uiSwitch1.Active)
             {
                 // 判断鼠标是否在窗体的可调整大小区域内
-                Point pos = this.PointToClient(new Point(m.LParam.ToInt32() & 0xFFFF, m.LParam.ToInt32() >> 16));
+                Point pos = this.PointToClient(new Point((short)m.LParam.ToInt64(), (short)(m.LParam.ToInt64() >> 16)));
 
                 // 判断鼠标所在的窗体边缘区域
                 if (pos.X <= CORNER_RADIUS && pos.Y <= CORNER_RADIUS)
@@ -134,8 +134,12 @@ namespace cylanex
             path.AddArc(this.Width - CORNER_RADIUS, this.Height - CORNER_RADIUS, CORNER_RADIUS, CORNER_RADIUS, 0, 90);
             path.AddArc(0, this.Height - CORNER_RADIUS, CORNER_RADIUS, CORNER_RADIUS, 90, 90);
             Region region = new Region(path);
+            path.Dispose();
+            Region oldRegion = this.Region;
             this.Region = region;
+            oldRegion?.Dispose(); // Mono 的 Region 赋值不释放被替换的区域
             e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
+            base.OnPaint(e);
         }
 
         private void uiButton1_Click(object sender, EventArgs e)
@@ -188,6 +192,8 @@ namespace cylanex
                 leftFlag = true;
                 ReleaseCapture();
                 SendMessage(base.Handle, 0xA1, (IntPtr)0x2, (IntPtr)0);
+                // 系统的移动循环吃掉了松开消息：返回时左键已松开则不再跟随鼠标
+                leftFlag = Control.MouseButtons == MouseButtons.Left;
             }
         }
 

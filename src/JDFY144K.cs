@@ -64,8 +64,12 @@ namespace cylanex
             gp.AddArc(this.Width - 25, this.Height - 25, 25, 25, 0, 90);
             gp.AddArc(0, this.Height - 25, 25, 25, 90, 90);
             Region region = new Region(gp);
+            gp.Dispose();
+            Region oldRegion = this.Region;
             this.Region = region;
+            oldRegion?.Dispose(); // Mono 的 Region 赋值不释放被替换的区域
             e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
+            base.OnPaint(e);
         }
 
         #region 启动字幕
@@ -171,7 +175,7 @@ namespace cylanex
                         // LParam packs the cursor's screen position, with X in the low 16 bits and
                         // Y in the high bits. It is turned into client coordinates before
                         // comparing against the window size.
-                        Point pos = PointToClient(new Point(m.LParam.ToInt32() & 0xFFFF, m.LParam.ToInt32() >> 16));
+                        Point pos = PointToClient(new Point((short)m.LParam.ToInt64(), (short)(m.LParam.ToInt64() >> 16)));
                         // 判断鼠标是否在窗体的边缘
                         if (pos.X <= CORNER_RADIUS && pos.Y <= CORNER_RADIUS)
                         {

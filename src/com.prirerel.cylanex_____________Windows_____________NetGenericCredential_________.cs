@@ -51,7 +51,7 @@ namespace cylanex
                 if (uiSwitch1.Active)
                 {
                     // 获取鼠标相对于窗体的位置
-                    Point clientPosition = PointToClient(new Point(m.LParam.ToInt32() & 0xffff, m.LParam.ToInt32() >> 16));
+                    Point clientPosition = PointToClient(new Point((short)m.LParam.ToInt64(), (short)(m.LParam.ToInt64() >> 16)));
 
                     // 判断是否在圆角区域内拖动
                     if (clientPosition.X <= CORNER_RADIUS && clientPosition.Y <= CORNER_RADIUS)
@@ -134,8 +134,12 @@ namespace cylanex
             // The window Region is rebuilt on every paint, so the clip always follows the current
             // Width and Height after a resize.
             System.Drawing.Region region = new System.Drawing.Region(path);
+            path.Dispose();
+            System.Drawing.Region oldRegion = this.Region;
             this.Region = region;
+            oldRegion?.Dispose(); // Mono 的 Region 赋值不释放被替换的区域
             e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
+            base.OnPaint(e);
         }
 
         private void uiButton1_Click(object sender, EventArgs e)
