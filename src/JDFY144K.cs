@@ -67,7 +67,7 @@ namespace cylanex
             gp.Dispose();
             Region oldRegion = this.Region;
             this.Region = region;
-            oldRegion?.Dispose(); // Mono 的 Region 赋值不释放被替换的区域
+            oldRegion?.Dispose(); // 被替换的区域不再使用
             e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
             base.OnPaint(e);
         }

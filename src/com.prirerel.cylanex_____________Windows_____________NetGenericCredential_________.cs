@@ -137,7 +137,7 @@ namespace cylanex
             path.Dispose();
             System.Drawing.Region oldRegion = this.Region;
             this.Region = region;
-            oldRegion?.Dispose(); // Mono 的 Region 赋值不释放被替换的区域
+            oldRegion?.Dispose(); // 被替换的区域不再使用
             e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
             base.OnPaint(e);
         }
