@@ -594,10 +594,10 @@ namespace cylanex
     public class ParamManage
     {
         /// <summary>
-        /// ParamPath starts empty, and File.Exists returns false for an empty path.
+        /// ParamPath is FileName in the program's folder.
         /// </summary>
         private static string FileName = "itour.ini";
-        private static string ParamPath = "";
+        private static string ParamPath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, FileName);
         private static string section = "Param";
         public static string DefaultFrom = "en-US";
         public static string DefaultTo = "zh-CN";
