@@ -177,6 +177,7 @@ namespace cylanex
             // TaoCanCZ43
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.AutoScroll = true;
             this.BackColor = System.Drawing.Color.White;
             resources.ApplyResources(this, "$this");
             this.Controls.Add(this.uiLabel14);

@@ -18,11 +18,17 @@ namespace cylanex
     {
         public static TaoCanCZ43 taoCanCZ43;
         private UIButton previousButton;
+        // The height that the second and later rows of the groups built so far add; each later
+        // group, its title and the order bar below move down by it.
+        private int groupShift;
+        // The order bar's designer distance below the first group's title, from which it is moved.
+        private int barTop;
 
 
         public TaoCanCZ43()
         {
             InitializeComponent();
+            barTop = uiLabel12.Top - uiLabel1.Top;
             // The static field holds the most recently constructed instance, so a second
             // TaoCanCZ43 replaces the first one as seen through taoCanCZ43.
             taoCanCZ43 = this;
@@ -125,11 +131,9 @@ namespace cylanex
                 // 计算行数
                 int rows = currentRow;
                 int buttonsInRow = buttonsPerRow;
-                // This gives two rows only when the count is not a multiple of 6. Exactly 6 items
-                // give one row, but 7 to 11 give two. Twelve or more items give one row, so only
-                // the first 6 buttons are created.
-                if (buttonName.Count % buttonsPerRow > 0)
-                    rows = currentRow + 1;
+                // One row for every 6 packages begun.
+                if (buttonName.Count > buttonsPerRow)
+                    rows = (buttonName.Count + buttonsPerRow - 1) / buttonsPerRow;
                 // 循环创建按钮
                 for (int row = 0; row < rows; row++)
                 {
@@ -218,6 +222,7 @@ namespace cylanex
                         }
                     }
                 }
+                groupShift += (rows - 1) * (buttonHeight + buttonSpacing);
             }
             catch (Exception ex)
             {
@@ -242,9 +247,10 @@ namespace cylanex
 
                 // 计算行数
                 int rows = currentRow;
-                // This group is always laid out in one row, so only the first 6 packages get
-                // buttons.
                 int buttonsInRow = buttonsPerRow;
+                if (buttonName.Count > buttonsPerRow)
+                    rows = (buttonName.Count + buttonsPerRow - 1) / buttonsPerRow;
+                uiLabel5.Top = uiLabel4.Top = uiLabel1.Top + 130 + groupShift;
                 // 循环创建按钮
                 for (int row = 0; row < rows; row++)
                 {
@@ -252,11 +258,10 @@ namespace cylanex
                     {
                         // 计算按钮的位置
                         int xPosition = buttonInRow * (buttonWidth + buttonSpacing) + buttonSpacing;
-                        // Each group is shifted down by a fixed 130 pixels: group 1 starts at
-                        // y=45, group 2 at 175, group 3 at 305, and group 4 at 435. A second row
-                        // in group 1 (y=143) sits inside the 130-pixel band, and the same holds
-                        // for group 3.
-                        int yPosition = row * (buttonHeight + buttonSpacing) + buttonSpacing + 15 + 130;
+                        // Each group is shifted down by 130 pixels (group 1 starts at y=45, group 2
+                        // at 175, group 3 at 305, and group 4 at 435) and by the rows that the
+                        // groups above it have beyond their first.
+                        int yPosition = row * (buttonHeight + buttonSpacing) + buttonSpacing + 15 + 130 + groupShift;
                         int index = row * buttonsPerRow + buttonInRow;
                         if (index < buttonName.Count)
                         {
@@ -305,6 +310,7 @@ namespace cylanex
                         }
                     }
                 }
+                groupShift += (rows - 1) * (buttonHeight + buttonSpacing);
             }
             catch (Exception ex)
             {
@@ -330,8 +336,9 @@ namespace cylanex
                 // 计算行数
                 int rows = currentRow;
                 int buttonsInRow = buttonsPerRow;
-                if (buttonName.Count % buttonsPerRow > 0)
-                    rows = currentRow + 1;
+                if (buttonName.Count > buttonsPerRow)
+                    rows = (buttonName.Count + buttonsPerRow - 1) / buttonsPerRow;
+                uiLabel9.Top = uiLabel8.Top = uiLabel1.Top + 260 + groupShift;
                 // 循环创建按钮
                 for (int row = 0; row < rows; row++)
                 {
@@ -339,7 +346,7 @@ namespace cylanex
                     {
                         // 计算按钮的位置
                         int xPosition = buttonInRow * (buttonWidth + buttonSpacing) + buttonSpacing;
-                        int yPosition = row * (buttonHeight + buttonSpacing) + buttonSpacing + 15 + 260;
+                        int yPosition = row * (buttonHeight + buttonSpacing) + buttonSpacing + 15 + 260 + groupShift;
                         int index = row * buttonsPerRow + buttonInRow;
                         if (index < buttonName.Count)
                         {
@@ -386,6 +393,7 @@ namespace cylanex
                         }
                     }
                 }
+                groupShift += (rows - 1) * (buttonHeight + buttonSpacing);
             }
             catch (Exception ex)
             {
@@ -411,6 +419,9 @@ namespace cylanex
                 // 计算行数
                 int rows = currentRow;
                 int buttonsInRow = buttonsPerRow;
+                if (buttonName.Count > buttonsPerRow)
+                    rows = (buttonName.Count + buttonsPerRow - 1) / buttonsPerRow;
+                uiLabel11.Top = uiLabel10.Top = uiLabel1.Top + 390 + groupShift;
                 // 循环创建按钮
                 for (int row = 0; row < rows; row++)
                 {
@@ -418,7 +429,7 @@ namespace cylanex
                     {
                         // 计算按钮的位置
                         int xPosition = buttonInRow * (buttonWidth + buttonSpacing) + buttonSpacing;
-                        int yPosition = row * (buttonHeight + buttonSpacing) + buttonSpacing + 15 + 390;
+                        int yPosition = row * (buttonHeight + buttonSpacing) + buttonSpacing + 15 + 390 + groupShift;
                         int index = row * buttonsPerRow + buttonInRow;
                         if (index < buttonName.Count)
                         {
@@ -465,6 +476,7 @@ namespace cylanex
                         }
                     }
                 }
+                groupShift += (rows - 1) * (buttonHeight + buttonSpacing);
             }
             catch (Exception ex)
             {
@@ -514,11 +526,16 @@ namespace cylanex
 
                 // The groups are built in a fixed order, and AddButtos_1 is the one that seeds the
                 // default selection. An empty or failed first group leaves uiLabel12 unset.
+                groupShift = 0;
                 AddButtos_1(setmealDetails_2_10);
                 AddButtos_2(setmealDetails_2_0);
 
                 AddButtos_3(setmealDetails_4_10);
                 AddButtos_4(setmealDetails_4_0);
+                // The panel grows by the added rows, and the order bar below it moves down as far.
+                int barMove = uiLabel1.Top + barTop + groupShift - uiLabel12.Top;
+                uiPanel1.Height += barMove;
+                foreach (Control c in new Control[] { uiLabel12, uiRadioButton1, uiLabel6, uiRadioButton2, uiLabel7, uiLabel15, uiLabel14, uiLabel13, uiLabel3, uiButton1 }) c.Top += barMove;
             }
             catch (Exception ex)
             {

@@ -154,6 +154,24 @@ namespace cylanex.Tests
         }
 
         [Fact]
+        public void LargePackageGroupsGetAButtonForEveryPackageAndNoOverlaps()
+        {
+            var page = new TaoCanCZ43();
+            SetmealDetails P(int cost, int type, int i) => new SetmealDetails { costType = cost, setmealType = type, setmealId = i, setmealName = "套餐第" + i + "号", dayNum = "30天", currentPriceStr = "1.00", origPriceStr = "2.00" };
+            var groups = new[] { (11, 2, 13), (4, 2, 1), (11, 4, 7), (4, 4, 7) }.Select((g, n) => new GetSetmealListVo { title = "组" + n, setmealDetailsList = Enumerable.Range(n * 20, g.Item3).Select(i => P(g.Item1, g.Item2, i)).ToList() }).ToList();
+            typeof(TaoCanCZ43).GetMethod("CreateButtons", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(page, new object[] { groups, null });
+            Panel panel = C<Panel>(page, "uiPanel1");
+            Rectangle[] buttons = panel.Controls.OfType<UIButton>().Select(b => b.Bounds).ToArray();
+            Assert.Equal(28, buttons.Length);
+            Assert.All(buttons, b => Assert.Single(buttons, o => o.IntersectsWith(b)));
+            Assert.All(buttons, b => Assert.True(b.Bottom <= panel.Height));
+            foreach (string title in new[] { "uiLabel5", "uiLabel9", "uiLabel11" }) // the groups' titles clear the buttons
+                Assert.DoesNotContain(buttons, b => b.IntersectsWith(C<Label>(page, title).Bounds));
+            Assert.True(C<Button>(page, "uiButton1").Top >= panel.Bottom); // the order bar stays below
+            page.Dispose();
+        }
+
+        [Fact]
         public void RechargeCardIsRefused()
         {
             Login("13911000005");
