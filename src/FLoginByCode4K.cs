@@ -24,7 +24,7 @@ namespace cylanex
     {
         public static FLoginByCode4K fLoginByCode;
         /// <summary>
-        /// Set by the login button and the switch to password login. While it is false, closing the window calls
+        /// Set by a successful login and the switch to password login. While it is false, closing the window calls
         /// LgoinService.CloseFmain().
         /// </summary>
         private bool isCloseMethodUsed;
@@ -148,9 +148,6 @@ namespace cylanex
 
         private void uiButton1_Click(object sender, EventArgs e)
         {
-            // This is set before any check runs. After one click, closing the window never calls
-            // CloseFmain, even if validation or login failed.
-            this.isCloseMethodUsed = true;
             this.LoginCode();
         }
 
@@ -214,6 +211,7 @@ namespace cylanex
                                 Settings.Default.Save();
                                 LgoinService.ShowFmain();
                                 Setup114K.setup11.GetAzureVioceRLoad();
+                                this.isCloseMethodUsed = true;
                                 Close();
                             }
                             else
@@ -230,10 +228,10 @@ namespace cylanex
             }
             catch (Exception ex)
             {
-                // Any failure, including a missing or unparsable response, is only logged; no tip
-                // is shown.
+                // Any failure, including a missing or unparsable response, is logged and shown.
                 HttpErrorLog.HttpPostErrLog(nameof(LoginCode), ex.Message, ApiHttpHelper.LoginCode);
                 Log4net.WriteLog("验证码登录".Mu(), ex);
+                base.ShowErrorTip("请求错误！".Mu(), 1000, true);
             }
         }
 
