@@ -323,10 +323,9 @@ namespace cylanex
             if (captureDevices.Count > 0)
             {
                 string defaultAudioEndpoint = Settings.Default.selectaudiotypeid + "默认设备(".Mu() + enumerator.GetDefaultAudioEndpoint(DataFlow.Capture, Role.Console)?.ToString() + ")";
-                // The text starts with Settings.Default.selectaudiotypeid, and Substring(1)
-                // removes exactly one character. The entry reads cleanly only when that id is one
-                // character long, e.g. "0默认设备(X)" becomes "默认设备(X)".
-                captureDevices.Insert(0, defaultAudioEndpoint.Substring(1));
+                // The text starts with Settings.Default.selectaudiotypeid, which Substring removes
+                // by its length, e.g. "0默认设备(X)" becomes "默认设备(X)".
+                captureDevices.Insert(0, defaultAudioEndpoint.Substring(Settings.Default.selectaudiotypeid.Length));
             }
 
             var loopbackEndPoints = enumerator.EnumerateAudioEndPoints(DataFlow.Render, DeviceState.Active).ToArray();
@@ -338,7 +337,7 @@ namespace cylanex
             {
                 string defaultAudioEndpoint1 = Settings.Default.selectaudiotypeid + "默认设备(".Mu() + enumerator.GetDefaultAudioEndpoint(DataFlow.Render, Role.Console)?.ToString() + ")";
                 // "default" is seven characters, so Substring(7) strips that prefix when the
-                // stored id carries it. Otherwise one leading character is dropped as for capture
+                // stored id carries it. Otherwise the id is dropped by its length as for capture
                 // devices.
                 if (Settings.Default.selectaudiotypeid.Contains("default"))
                 {
@@ -346,7 +345,7 @@ namespace cylanex
                 }
                 else
                 {
-                    loopbackDevices.Insert(0, defaultAudioEndpoint1.Substring(1));
+                    loopbackDevices.Insert(0, defaultAudioEndpoint1.Substring(Settings.Default.selectaudiotypeid.Length));
                 }
             }
             if (Settings.Default.audiotype == "2")
@@ -418,10 +417,10 @@ namespace cylanex
                 else
                 {
                     // Index 0 is the default-device entry built in GetVoices. It is stored as
-                    // "default" plus the text after the first '('. Example: "默认设备(Speakers)"
-                    // becomes "defaultSpeakers". For "默认设备(Mic (USB))" only "Mic " survives, the
-                    // part between the first and second '('.
-                    seltxt = "default" + uiComboBox1.SelectedItem.ToString().Replace(")", "").Split('(')[1];
+                    // "default" plus the text between the first '(' and the last ')'. Example:
+                    // "默认设备(Speakers)" becomes "defaultSpeakers", "默认设备(Mic (USB))" becomes
+                    // "defaultMic (USB)".
+                    seltxt = "default" + System.Text.RegularExpressions.Regex.Match(uiComboBox1.SelectedItem.ToString(), @"\((.*)\)").Groups[1].Value;
                 }
                 SpeenchCommon.SelectCaptureIndex = seltxt;
             }
@@ -434,7 +433,7 @@ namespace cylanex
                 }
                 else
                 {
-                    seltxt = "default" + uiComboBox1.SelectedItem.ToString().Replace(")", "").Split('(')[1];
+                    seltxt = "default" + System.Text.RegularExpressions.Regex.Match(uiComboBox1.SelectedItem.ToString(), @"\((.*)\)").Groups[1].Value;
                 }
                 SpeenchCommon.SelectLookBackIndex = seltxt;
             }

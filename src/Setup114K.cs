@@ -399,12 +399,12 @@ namespace cylanex
             {
                 // selectaudiotypeid holds the last selected index as text (see
                 // uiComboBox1_SelectedIndexChanged). It is put in front of the label only to be
-                // cut off again by Substring(1). With "0" and an untranslated label: "0默认设备(Mic)"
-                // becomes "默认设备(Mic)".
+                // cut off again by its own length. With "0" and an untranslated label:
+                // "0默认设备(Mic)" becomes "默认设备(Mic)".
                 var childid = Untils.Settings.Default.selectaudiotypeid + "默认设备(".Mu() + deviceEnum.GetDefaultAudioEndpoint(DataFlow.Capture, Role.Console)?.ToString() + ")";
                 // The default entry always goes at index 0. uiComboBox1_SelectedIndexChanged
                 // treats index 0 as the default device and parses its name out of the brackets.
-                captureDevices.Insert(0, childid.Substring(1));
+                captureDevices.Insert(0, childid.Substring(Untils.Settings.Default.selectaudiotypeid.Length));
             }
 
             // 扬声器设备
@@ -425,7 +425,7 @@ namespace cylanex
                 }
                 else
                 {
-                    loopbackDevices.Insert(0, childids.Substring(1));
+                    loopbackDevices.Insert(0, childids.Substring(Untils.Settings.Default.selectaudiotypeid.Length));
                 }
                 
             }
@@ -500,9 +500,10 @@ namespace cylanex
                 }
                 else
                 {
-                    // Index 0 is the default entry. Its bracketed name is stored with a "default"
-                    // prefix: "默认设备(Mic)" drops ")", splits on '(' and becomes "defaultMic".
-                    newValue = "default" + uiComboBox1.SelectedItem.ToString().Replace(")", "").Split('(')[1];
+                    // Index 0 is the default entry. Its bracketed name, from the first '(' to the
+                    // last ')', is stored with a "default" prefix: "默认设备(Mic (USB))" becomes
+                    // "defaultMic (USB)".
+                    newValue = "default" + System.Text.RegularExpressions.Regex.Match(uiComboBox1.SelectedItem.ToString(), @"\((.*)\)").Groups[1].Value;
                 }
                 SpeenchCommon.SelectCaptureIndex = newValue;
             }
@@ -515,7 +516,7 @@ namespace cylanex
                 }
                 else
                 {
-                    newValue = "default" + uiComboBox1.SelectedItem.ToString().Replace(")", "").Split('(')[1];
+                    newValue = "default" + System.Text.RegularExpressions.Regex.Match(uiComboBox1.SelectedItem.ToString(), @"\((.*)\)").Groups[1].Value;
                 }
                 SpeenchCommon.SelectLookBackIndex = newValue;
             }
