@@ -936,6 +936,7 @@ namespace cylanex
         {
             FAbout4k fAbout = new FAbout4k();
             fAbout.ShowDialog();
+            fAbout.Dispose();
         }
         private void uiLinkLabel1_Click(object sender, EventArgs e)
         {

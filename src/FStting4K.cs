@@ -348,6 +348,8 @@ namespace cylanex
                     loopbackDevices.Insert(0, defaultAudioEndpoint1.Substring(Settings.Default.selectaudiotypeid.Length));
                 }
             }
+            foreach (var device in captureEndPoints.Concat(loopbackEndPoints)) device.Dispose();
+            enumerator.Dispose();
             if (Settings.Default.audiotype == "2")
             {
                 for (int v = 0; v < captureDevices.Count; v++)

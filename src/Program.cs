@@ -933,8 +933,10 @@ namespace cylanex
                 MemoryStream inpustrm1 = new MemoryStream(bytearrayinput);
                 Image image1 = Image.FromStream(inpustrm1);
 
-                Graphics graphics = Graphics.FromImage(image1);
-                graphics.DrawString(vStr.ToUpper(), new Font("Arial", 8), new SolidBrush(Color.White), new PointF(5, 2));
+                using (Graphics graphics = Graphics.FromImage(image1))
+                using (Font font = new Font("Arial", 8))
+                using (SolidBrush brush = new SolidBrush(Color.White))
+                    graphics.DrawString(vStr.ToUpper(), font, brush, new PointF(5, 2));
                 return image1;
             }
             catch (Exception ex)

@@ -197,7 +197,8 @@ namespace cylanex
                 if (Untils.GetScreedSize.GetSize()) FMain4k.fMain.GetFainBtn(); else FMain.fMain.GetFainBtn();
                 Untils.PopupAdForm PopupAdForm = new Untils.PopupAdForm();
 
-                // Cleared first so PopupAdLoad does not add to the old content.
+                // Disposed and cleared first so PopupAdLoad does not add to the old content.
+                foreach (Control c in this.uiPanel1.Controls.Cast<Control>().ToList()) c.Dispose();
                 this.uiPanel1.Controls.Clear();
                 PopupAdForm.PopupAdLoad(this.uiPanel1);
                 GetAzureVioceRLoad();
@@ -429,6 +430,8 @@ namespace cylanex
                 }
                 
             }
+            foreach (var device in mmdevices.Concat(loopbackDevice)) device.Dispose();
+            deviceEnum.Dispose();
             if (Untils.Settings.Default.audiotype == "2")
             {
                 for (int i = 0; i < captureDevices.Count; i++)

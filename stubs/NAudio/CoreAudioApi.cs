@@ -18,7 +18,7 @@ namespace NAudio.CoreAudioApi
         public void Dispose() { }
     }
 
-    public class MMDevice
+    public class MMDevice : IDisposable
     {
         internal MMDevice(string id, string friendlyName) { ID = id; FriendlyName = friendlyName; }
         public string ID { get; }
@@ -26,6 +26,7 @@ namespace NAudio.CoreAudioApi
         public string DeviceFriendlyName => "Stand-in";
         public AudioEndpointVolume AudioEndpointVolume { get; } = new AudioEndpointVolume();
         public override string ToString() => FriendlyName;
+        public void Dispose() { }
     }
 
     public delegate void AudioEndpointVolumeNotificationDelegate(AudioVolumeNotificationData data);
