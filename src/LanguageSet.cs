@@ -66,7 +66,7 @@ public class LanguageSet
                         continue;
                     }
 					
-					string objPropertyName = propertyName.GetValue(objProperrty).ToString();//Name属性 也是 Resource对应的本土化语言
+					string objPropertyName = propertyName.GetValue(objProperrty)?.ToString();//Name属性 也是 Resource对应的本土化语言
 
 					if (objPropertyName==null | string.IsNullOrWhiteSpace(objPropertyName))
                     {
