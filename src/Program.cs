@@ -594,10 +594,10 @@ namespace cylanex
     public class ParamManage
     {
         /// <summary>
-        /// ParamPath starts empty, and File.Exists returns false for an empty path.
+        /// ParamPath is FileName in the program's folder.
         /// </summary>
         private static string FileName = "itour.ini";
-        private static string ParamPath = "";
+        private static string ParamPath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, FileName);
         private static string section = "Param";
         public static string DefaultFrom = "en-US";
         public static string DefaultTo = "zh-CN";
@@ -933,8 +933,10 @@ namespace cylanex
                 MemoryStream inpustrm1 = new MemoryStream(bytearrayinput);
                 Image image1 = Image.FromStream(inpustrm1);
 
-                Graphics graphics = Graphics.FromImage(image1);
-                graphics.DrawString(vStr.ToUpper(), new Font("Arial", 8), new SolidBrush(Color.White), new PointF(5, 2));
+                using (Graphics graphics = Graphics.FromImage(image1))
+                using (Font font = new Font("Arial", 8))
+                using (SolidBrush brush = new SolidBrush(Color.White))
+                    graphics.DrawString(vStr.ToUpper(), font, brush, new PointF(5, 2));
                 return image1;
             }
             catch (Exception ex)

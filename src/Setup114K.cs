@@ -197,7 +197,8 @@ namespace cylanex
                 if (Untils.GetScreedSize.GetSize()) FMain4k.fMain.GetFainBtn(); else FMain.fMain.GetFainBtn();
                 Untils.PopupAdForm PopupAdForm = new Untils.PopupAdForm();
 
-                // Cleared first so PopupAdLoad does not add to the old content.
+                // Disposed and cleared first so PopupAdLoad does not add to the old content.
+                foreach (Control c in this.uiPanel1.Controls.Cast<Control>().ToList()) c.Dispose();
                 this.uiPanel1.Controls.Clear();
                 PopupAdForm.PopupAdLoad(this.uiPanel1);
                 GetAzureVioceRLoad();
@@ -399,12 +400,12 @@ namespace cylanex
             {
                 // selectaudiotypeid holds the last selected index as text (see
                 // uiComboBox1_SelectedIndexChanged). It is put in front of the label only to be
-                // cut off again by Substring(1). With "0" and an untranslated label: "0默认设备(Mic)"
-                // becomes "默认设备(Mic)".
+                // cut off again by its own length. With "0" and an untranslated label:
+                // "0默认设备(Mic)" becomes "默认设备(Mic)".
                 var childid = Untils.Settings.Default.selectaudiotypeid + "默认设备(".Mu() + deviceEnum.GetDefaultAudioEndpoint(DataFlow.Capture, Role.Console)?.ToString() + ")";
                 // The default entry always goes at index 0. uiComboBox1_SelectedIndexChanged
                 // treats index 0 as the default device and parses its name out of the brackets.
-                captureDevices.Insert(0, childid.Substring(1));
+                captureDevices.Insert(0, childid.Substring(Untils.Settings.Default.selectaudiotypeid.Length));
             }
 
             // 扬声器设备
@@ -425,10 +426,12 @@ namespace cylanex
                 }
                 else
                 {
-                    loopbackDevices.Insert(0, childids.Substring(1));
+                    loopbackDevices.Insert(0, childids.Substring(Untils.Settings.Default.selectaudiotypeid.Length));
                 }
                 
             }
+            foreach (var device in mmdevices.Concat(loopbackDevice)) device.Dispose();
+            deviceEnum.Dispose();
             if (Untils.Settings.Default.audiotype == "2")
             {
                 for (int i = 0; i < captureDevices.Count; i++)
@@ -500,9 +503,10 @@ namespace cylanex
                 }
                 else
                 {
-                    // Index 0 is the default entry. Its bracketed name is stored with a "default"
-                    // prefix: "默认设备(Mic)" drops ")", splits on '(' and becomes "defaultMic".
-                    newValue = "default" + uiComboBox1.SelectedItem.ToString().Replace(")", "").Split('(')[1];
+                    // Index 0 is the default entry. Its bracketed name, from the first '(' to the
+                    // last ')', is stored with a "default" prefix: "默认设备(Mic (USB))" becomes
+                    // "defaultMic (USB)".
+                    newValue = "default" + System.Text.RegularExpressions.Regex.Match(uiComboBox1.SelectedItem.ToString(), @"\((.*)\)").Groups[1].Value;
                 }
                 SpeenchCommon.SelectCaptureIndex = newValue;
             }
@@ -515,7 +519,7 @@ namespace cylanex
                 }
                 else
                 {
-                    newValue = "default" + uiComboBox1.SelectedItem.ToString().Replace(")", "").Split('(')[1];
+                    newValue = "default" + System.Text.RegularExpressions.Regex.Match(uiComboBox1.SelectedItem.ToString(), @"\((.*)\)").Groups[1].Value;
                 }
                 SpeenchCommon.SelectLookBackIndex = newValue;
             }
