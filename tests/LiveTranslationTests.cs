@@ -11,7 +11,10 @@ using cylanex.ApiHttp;
 using cylanex.EncryptHelper;
 using cylanex.Model;
 using cylanex.Service;
+using cylanex.Sound;
 using cylanex.Untils;
+using NAudio.CoreAudioApi;
+using NAudio.Wave;
 using Newtonsoft.Json;
 using Sunny.UI;
 using Xunit;
@@ -204,6 +207,48 @@ namespace cylanex.Tests
             Assert.False(TranSlationUitils.GetKeepupSin("en-US", "zh-Hans"));
             timer.Dispose();
             Assert.Contains("余额不足", shown);
+        }
+
+        // The 16-bit samples of a WAV file.
+        static short[] Samples(string file)
+        {
+            using (var reader = new WaveFileReader(file))
+            {
+                var bytes = new byte[reader.Length];
+                reader.Read(bytes, 0, bytes.Length);
+                var samples = new short[bytes.Length / 2];
+                Buffer.BlockCopy(bytes, 0, samples, 0, bytes.Length);
+                return samples;
+            }
+        }
+
+        [Fact]
+        public void NAudioRecordReportsAMissingDeviceAndRecordsA48kHzStereoAndA16kHzFloatDeviceAs16kHzMono()
+        {
+            Assert.ThrowsAny<Exception>(() => new NAudioRecord(Global.CaptureMode.Capture, 1).StartRecoderSound(Path.Combine(dir, "none.wav"))); // one device only
+            Directory.CreateDirectory(Path.Combine(dir, "字幕信息")); // the resampling's work files
+            short[] input = Samples(ServerFixture.SoundInput);
+            foreach (WaveFormat format in new[] { new WaveFormat(48000, 16, 2), WaveFormat.CreateIeeeFloatWaveFormat(16000, 1) })
+            {
+                var record = new NAudioRecord(Global.CaptureMode.Capture, -1);
+                var device = (WasapiCapture)typeof(NAudioRecord).GetMethod("CreateWaveInDevice", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(record, new object[] { null });
+                device.WaveFormat = format; // the device's own format
+                typeof(NAudioRecord).GetField("captureDevice", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(record, device);
+                bool stopped = false;
+                device.RecordingStopped += (s, e) => stopped = true; // after the recorder has closed its file
+                long passed = 0;
+                record.CaptureBuffer = buffer => passed += buffer.Length;
+                string file = Path.Combine(dir, format.Encoding + ".wav");
+                record.StartRecoderSound(file);
+                System.Threading.Thread.Sleep(1500);
+                record.StopRecoderSound();
+                Pump(() => stopped);
+                short[] recorded = Samples(file);
+                Assert.True(recorded.Length >= 16000, format + ": " + recorded.Length + " samples");
+                Assert.Equal(passed, recorded.Length * 2); // the listeners got what was recorded
+                if (format.Encoding == WaveFormatEncoding.IeeeFloat)
+                    for (int i = 0; i < recorded.Length; i++) Assert.InRange(recorded[i] - input[i], -2, 2);
+            }
         }
     }
 }

@@ -32,8 +32,8 @@ namespace cylanex.Sound
         }
         private Stopwatch stopwatch = new Stopwatch();
         /// <summary>
-        /// Temporary file used for resampling. It is rewritten on every buffer that does not match
-        /// the target format.
+        /// Temporary file used for resampling, beside its resampled copy filename + "16". Both are
+        /// rewritten on every buffer that does not match the target format.
         /// </summary>
         public string filename = Environment.CurrentDirectory + @"\字幕信息\" + Settings.Default.S2 + @".wav";
         public NAudioRecord(Global.CaptureMode captureMode, int index)
@@ -74,8 +74,8 @@ namespace cylanex.Sound
             try
             {
 
-                // Start runs on a separate task. Exceptions thrown there are not caught by this
-                // try block, and the method returns before recording has begun.
+                // Start runs on a separate task and is waited for, so an exception thrown there
+                // reaches this try block and the caller; the method returns once recording has begun.
                 var startTask = Task.Run(() =>
                 {
                     Thread.CurrentThread.Priority = System.Threading.ThreadPriority.Highest;
@@ -97,6 +97,7 @@ namespace cylanex.Sound
                     Log4net.WriteLog("启动NCapture完成");
                     CaptureStateChange?.Invoke(true);
                 });
+                startTask.Wait();
 
             }
             catch (Exception ex)
@@ -131,19 +132,22 @@ namespace cylanex.Sound
         {
             try
             {
-                // When the device already produces 16 kHz mono, bytes are written straight
-                // through. Only the sample rate and channel count are compared, not the bit depth.
-                if (captureDevice.WaveFormat.SampleRate == writer16.WaveFormat.SampleRate && captureDevice.WaveFormat.Channels == writer16.WaveFormat.Channels)
+                // When the device already produces 16 kHz mono 16-bit, bytes are written straight
+                // through; any other bit depth (e.g. 32-bit float) goes through the resampler.
+                if (captureDevice.WaveFormat.SampleRate == writer16.WaveFormat.SampleRate && captureDevice.WaveFormat.Channels == writer16.WaveFormat.Channels && captureDevice.WaveFormat.BitsPerSample == writer16.WaveFormat.BitsPerSample)
                 {
-                    // The whole buffer is passed on, even the part beyond BytesRecorded.
-                    CaptureBuffer?.Invoke(e.Buffer);
+                    // Only the recorded part of the buffer is passed on.
+                    byte[] data = new byte[e.BytesRecorded];
+                    Buffer.BlockCopy(e.Buffer, 0, data, 0, e.BytesRecorded);
+                    CaptureBuffer?.Invoke(data);
                     writer16.Write(e.Buffer, 0, e.BytesRecorded);
                 }
                 else
                 {
                     // Each buffer is written to a temp WAV in the device format, resampled to 16
-                    // kHz mono with Media Foundation, then read back in 1000-byte chunks. For
-                    // example, 10 ms of 48 kHz stereo float (3840 bytes) becomes about 320 bytes.
+                    // kHz mono with Media Foundation into a second temp WAV (filename + "16"),
+                    // then read back in 1000-byte chunks. For example, 10 ms of 48 kHz stereo
+                    // float (3840 bytes) becomes about 320 bytes.
                     lock (myLock)
                     {
                         writer = new WaveFileWriter(filename, captureDevice.WaveFormat);
@@ -154,18 +158,19 @@ namespace cylanex.Sound
                         {
                             using (MediaFoundationResampler resampler = new MediaFoundationResampler(reader, new WaveFormat(16000, 1)))
                             {
-                                WaveFileWriter.CreateWaveFile(filename, resampler);
+                                WaveFileWriter.CreateWaveFile(filename + "16", resampler);
                             }
                         }
-                        using (WaveFileReader reader = new WaveFileReader(filename))
+                        using (WaveFileReader reader = new WaveFileReader(filename + "16"))
                         {
                             byte[] bytes = new byte[1000];
                             while (true)
                             {
                                 int read = reader.Read(bytes, 0, bytes.Length);
                                 if (read == 0) break;
-                                // The full 1000-byte array is passed on even when the last read is
-                                // shorter; only writer16 respects the read count.
+                                // A shorter last read is passed on at its own length, without bytes
+                                // left from the chunk before.
+                                if (read < bytes.Length) Array.Resize(ref bytes, read);
                                 CaptureBuffer?.Invoke(bytes);
                                 writer16.Write(bytes, 0, read);
                             }
