@@ -187,8 +187,8 @@ namespace cylanex.Sound
 
         /// <summary>
         /// Stops capture by raising ExceptionStop once 5 errors occur within 10 s of the first
-        /// error. The stopwatch is not reset when fewer errors occur, so once 10 s have passed this
-        /// limit can no longer trigger.
+        /// error. A window that passes with fewer errors is restarted, with a fresh count, by the
+        /// next error.
         /// </summary>
         private void ErrorHandle()
         {
@@ -196,9 +196,10 @@ namespace cylanex.Sound
             {
                 return;
             }
-            if (!stopwatch.IsRunning)
+            if (!stopwatch.IsRunning || stopwatch.ElapsedMilliseconds >= 10000)
             {
-                stopwatch.Start();
+                stopwatch.Restart();
+                errorNum = 0;
             }
             errorNum++;
             if (stopwatch.ElapsedMilliseconds < 10000 && errorNum >= 5)
