@@ -250,5 +250,23 @@ namespace cylanex.Tests
                     for (int i = 0; i < recorded.Length; i++) Assert.InRange(recorded[i] - input[i], -2, 2);
             }
         }
+
+        [Fact]
+        public void VoiceRecordRecordsAnEmptyBufferAsSilenceAndNothingWhilePaused()
+        {
+            var record = new VoiceRecord(false, "default");
+            string file = Path.Combine(dir, "record.wav");
+            var writer = new WaveFileWriter(file, new WaveFormat(16000, 16, 1));
+            typeof(VoiceRecord).GetField("writer", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(record, writer);
+            int passed = 0;
+            record.CaptureBuffer = buffer => passed++;
+            byte[] old = Enumerable.Repeat((byte)0x55, 640).ToArray(); // what the device's buffer held before
+            typeof(VoiceRecord).GetMethod("DataAvailabled", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(record, new object[] { null, new WaveInEventArgs(old, 0) });
+            record.IsPause = true;
+            typeof(VoiceRecord).GetMethod("DataAvailabledNew", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(record, new object[] { null, new WaveInEventArgs(old, old.Length) }); // the 48 kHz loopback
+            writer.Dispose();
+            Assert.Equal(1, passed);
+            Assert.Equal(new short[320], Samples(file));
+        }
     }
 }

@@ -266,7 +266,7 @@ namespace cylanex.Sound
             {
                 data = new byte[e.Buffer.Length];
                 CaptureBuffer?.Invoke(data);
-                writer?.Write(e.Buffer, 0, e.Buffer.Length);
+                writer?.Write(data, 0, data.Length);
             }
             try
             {
@@ -303,7 +303,7 @@ namespace cylanex.Sound
             {
                 data = new byte[e.Buffer.Length];
                 CaptureBuffer?.Invoke(data);
-                writer?.Write(e.Buffer, 0, e.Buffer.Length);
+                writer?.Write(data, 0, data.Length);
             }
             try
             {
@@ -403,6 +403,8 @@ namespace cylanex.Sound
 
         private void DataAvailabledNew(object sender, WaveInEventArgs e)
         {
+            if (IsPause)
+                return;
             //新建一个byte数组用来装录制的音频流数据
             //检查buffer是否填满，没有填满的话用静音的数据替代，保证byte的buffer一定被填满
             byte[] data = null;
