@@ -222,6 +222,15 @@ namespace cylanex.Tests
             }
         }
 
+        // Closes the next modal box (Mono's message box) with OK.
+        static System.Windows.Forms.Timer CloseMessageBox()
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) => { Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal); if (box != null) box.DialogResult = DialogResult.OK; };
+            timer.Start();
+            return timer;
+        }
+
         [Fact]
         public void NAudioRecordReportsAMissingDeviceAndRecordsA48kHzStereoAndA16kHzFloatDeviceAs16kHzMono()
         {
@@ -267,6 +276,26 @@ namespace cylanex.Tests
             writer.Dispose();
             Assert.Equal(1, passed);
             Assert.Equal(new short[320], Samples(file));
+        }
+
+        [Fact]
+        public void VoiceRecordStopsTheDeviceAndReportsWhenItsFileIsTaken()
+        {
+            string file = Path.Combine(dir, "taken.wav");
+            using (new FileStream(file, FileMode.Create, FileAccess.ReadWrite, FileShare.None))
+            {
+                var record = new VoiceRecord(false, "default");
+                int buffers = 0;
+                bool failed = false;
+                record.CaptureBuffer = buffer => buffers++;
+                record.ExceptionStop = () => failed = true;
+                using (CloseMessageBox()) record.StartRecoderSound(file); // 文件被占用！
+                System.Threading.Thread.Sleep(300);
+                int seen = buffers;
+                System.Threading.Thread.Sleep(500);
+                Assert.True(failed);
+                Assert.Equal(seen, buffers);
+            }
         }
     }
 }

@@ -197,11 +197,14 @@ namespace cylanex.Sound
             }
             catch (IOException ex) 
             {
+                StopRecoderSound();
                 MessageBox.Show("文件被占用！");
                 Log4net.WriteLog("获取声卡或麦克风错误", ex);
+                ExceptionStop();
             }
             catch (Exception ef)
             {
+                StopRecoderSound();
                 MessageBox.Show("获取声卡或麦克风失败，请重新选择音频！");
                 Log4net.WriteLog("获取声卡或麦克风错误", ef);
                 ExceptionStop();
