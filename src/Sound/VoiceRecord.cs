@@ -377,6 +377,8 @@ namespace cylanex.Sound
             finally {
                 
                 writer?.Close();
+                writer = null;
+                if (device != null) device.AudioEndpointVolume.OnVolumeNotification -= VolumenEvent;
 
                 CaptureStateChange?.Invoke(false);
             }
