@@ -297,5 +297,24 @@ namespace cylanex.Tests
                 Assert.Equal(seen, buffers);
             }
         }
+
+        [Fact]
+        public void AnEmptyDeviceIdFailsTheStartWithoutOpeningASession()
+        {
+            Settings.Default.selectaudiotypeid = "";
+            qjbl.modelType = 11;
+            var page = new GJFY124K();
+            var host = new Form { Size = new System.Drawing.Size(900, 640) };
+            page.TopLevel = false;
+            host.Controls.Add(page);
+            host.Show();
+            page.Show();
+            Pump(() => page.uiComboBox1.SelectedItem != null);
+            decimal before = Points(20);
+            page.uiButton1.PerformClick();
+            Assert.False(page.timer1.Enabled);
+            Assert.Equal(before, Points(0)); // no heartbeat was charged
+            host.Dispose();
+        }
     }
 }

@@ -1010,7 +1010,7 @@ namespace cylanex.Untils
             try
             {
                 // A device id whose first character is a digit is replaced by "default". An empty
-                // id makes Substring throw, which lands in the catch block.
+                // id makes Substring throw, which lands in the catch block and fails the start.
                 var isDigit1 = char.IsDigit(char.Parse(SpeenchCommon.SelectCaptureIndex.Substring(0, 1)));
                 var isDigit2 = char.IsDigit(char.Parse(SpeenchCommon.SelectLookBackIndex.Substring(0, 1)));
                 if (isDigit1 && isDigit2)
@@ -1081,7 +1081,7 @@ namespace cylanex.Untils
             }
             catch (Exception ex)
             {
-                StartRecoder();
+                falg = false;
                 Log4net.WriteLog("StartRecoder():", ex);
 
             }
