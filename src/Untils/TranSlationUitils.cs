@@ -292,7 +292,7 @@ namespace cylanex.Untils
                 // The order of these calls matters. GetMicrosoftKey sends the keepupSin stored by
                 // GetKeepupSin, and GetXinTiaoSgn only sends a heartbeat once GetMicrosoftKey has
                 // stored a keepupKey. If any step fails, the later steps are skipped and the timer
-                // is not started.
+                // is not started; the recording is stopped.
                 var r = GetKeepupSin(langguageFrom.languageCode, langguageTo.languageCode);
                 if (r)
                 {
@@ -309,7 +309,9 @@ namespace cylanex.Untils
                         StartSpeech();
 
                     }
+                    else Stop();
                 }
+                else if (switchend) Stop(); // unless GetKeepupSin stopped it after showing the server's message
 
             }
             catch (Exception ex)
