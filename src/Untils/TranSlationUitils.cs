@@ -444,7 +444,7 @@ namespace cylanex.Untils
                         string str_time = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                         translate = translate + "\n" + "[" + str_time + "]" + "\n" + lbl1.Text + "\n" + lbl2.Text + "\n";
                         translate = translate.TrimStart();
-                        File.WriteAllText(Environment.CurrentDirectory + "\\字幕信息\\" + Settings.Default.S2 + ".txt", translate);
+                        File.WriteAllText(Environment.CurrentDirectory + (fy_type == "2" ? "\\aifilelog\\" : "\\字幕信息\\") + Settings.Default.S2 + ".txt", translate);
                         AddLabel();
 
                     }));
@@ -569,8 +569,8 @@ namespace cylanex.Untils
                 {
                     translate = translate + "\n" + "[" + str_time + "]" + "\n" + lbl1.Text + "\n" + lbl2.Text + "\n";
                     translate = translate.TrimStart();
-                    // Only mode "1" honours fy_type. AI translation (fy_type "2") goes to
-                    // aifilelog; modes "2" and "3" always write under 字幕信息.
+                    // AI translation (fy_type "2") goes to aifilelog beside its wav, in every
+                    // mode; other sessions write under 字幕信息.
                     if (fy_type == "1")
                     {
                         File.WriteAllText(Environment.CurrentDirectory + "\\字幕信息\\" + Settings.Default.S2 + ".txt", translate);
@@ -585,13 +585,13 @@ namespace cylanex.Untils
                 {
                     translate = translate + "\n" + "[" + str_time + "]" + "\n" + lbl1.Text + "\n";
                     translate = translate.TrimStart();
-                    File.WriteAllText(Environment.CurrentDirectory + "\\字幕信息\\" + Settings.Default.S2 + ".txt", translate);
+                    File.WriteAllText(Environment.CurrentDirectory + (fy_type == "2" ? "\\aifilelog\\" : "\\字幕信息\\") + Settings.Default.S2 + ".txt", translate);
                 }
                 if (Settings.Default.zimuType == "3")
                 {
                     translate = translate + "\n" + "[" + str_time + "]" + "\n" + lbl2.Text + "\n";
                     translate = translate.TrimStart();
-                    File.WriteAllText(Environment.CurrentDirectory + "\\字幕信息\\" + Settings.Default.S2 + ".txt", translate);
+                    File.WriteAllText(Environment.CurrentDirectory + (fy_type == "2" ? "\\aifilelog\\" : "\\字幕信息\\") + Settings.Default.S2 + ".txt", translate);
 
                 }
                 isaddlbl = false;
