@@ -11,7 +11,10 @@ using cylanex.ApiHttp;
 using cylanex.EncryptHelper;
 using cylanex.Model;
 using cylanex.Service;
+using cylanex.Sound;
 using cylanex.Untils;
+using NAudio.CoreAudioApi;
+using NAudio.Wave;
 using Newtonsoft.Json;
 using Sunny.UI;
 using Xunit;
@@ -204,6 +207,114 @@ namespace cylanex.Tests
             Assert.False(TranSlationUitils.GetKeepupSin("en-US", "zh-Hans"));
             timer.Dispose();
             Assert.Contains("余额不足", shown);
+        }
+
+        // The 16-bit samples of a WAV file.
+        static short[] Samples(string file)
+        {
+            using (var reader = new WaveFileReader(file))
+            {
+                var bytes = new byte[reader.Length];
+                reader.Read(bytes, 0, bytes.Length);
+                var samples = new short[bytes.Length / 2];
+                Buffer.BlockCopy(bytes, 0, samples, 0, bytes.Length);
+                return samples;
+            }
+        }
+
+        // Closes the next modal box (Mono's message box) with OK.
+        static System.Windows.Forms.Timer CloseMessageBox()
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) => { Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal); if (box != null) box.DialogResult = DialogResult.OK; };
+            timer.Start();
+            return timer;
+        }
+
+        [Fact]
+        public void NAudioRecordReportsAMissingDeviceAndRecordsA48kHzStereoAndA16kHzFloatDeviceAs16kHzMono()
+        {
+            Assert.ThrowsAny<Exception>(() => new NAudioRecord(Global.CaptureMode.Capture, 1).StartRecoderSound(Path.Combine(dir, "none.wav"))); // one device only
+            Directory.CreateDirectory(Path.Combine(dir, "字幕信息")); // the resampling's work files
+            short[] input = Samples(ServerFixture.SoundInput);
+            foreach (WaveFormat format in new[] { new WaveFormat(48000, 16, 2), WaveFormat.CreateIeeeFloatWaveFormat(16000, 1) })
+            {
+                var record = new NAudioRecord(Global.CaptureMode.Capture, -1);
+                var device = (WasapiCapture)typeof(NAudioRecord).GetMethod("CreateWaveInDevice", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(record, new object[] { null });
+                device.WaveFormat = format; // the device's own format
+                typeof(NAudioRecord).GetField("captureDevice", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(record, device);
+                bool stopped = false;
+                device.RecordingStopped += (s, e) => stopped = true; // after the recorder has closed its file
+                long passed = 0;
+                record.CaptureBuffer = buffer => passed += buffer.Length;
+                string file = Path.Combine(dir, format.Encoding + ".wav");
+                record.StartRecoderSound(file);
+                System.Threading.Thread.Sleep(1500);
+                record.StopRecoderSound();
+                Pump(() => stopped);
+                short[] recorded = Samples(file);
+                Assert.True(recorded.Length >= 16000, format + ": " + recorded.Length + " samples");
+                Assert.Equal(passed, recorded.Length * 2); // the listeners got what was recorded
+                if (format.Encoding == WaveFormatEncoding.IeeeFloat)
+                    for (int i = 0; i < recorded.Length; i++) Assert.InRange(recorded[i] - input[i], -2, 2);
+            }
+        }
+
+        [Fact]
+        public void VoiceRecordRecordsAnEmptyBufferAsSilenceAndNothingWhilePaused()
+        {
+            var record = new VoiceRecord(false, "default");
+            string file = Path.Combine(dir, "record.wav");
+            var writer = new WaveFileWriter(file, new WaveFormat(16000, 16, 1));
+            typeof(VoiceRecord).GetField("writer", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(record, writer);
+            int passed = 0;
+            record.CaptureBuffer = buffer => passed++;
+            byte[] old = Enumerable.Repeat((byte)0x55, 640).ToArray(); // what the device's buffer held before
+            typeof(VoiceRecord).GetMethod("DataAvailabled", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(record, new object[] { null, new WaveInEventArgs(old, 0) });
+            record.IsPause = true;
+            typeof(VoiceRecord).GetMethod("DataAvailabledNew", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(record, new object[] { null, new WaveInEventArgs(old, old.Length) }); // the 48 kHz loopback
+            writer.Dispose();
+            Assert.Equal(1, passed);
+            Assert.Equal(new short[320], Samples(file));
+        }
+
+        [Fact]
+        public void VoiceRecordStopsTheDeviceAndReportsWhenItsFileIsTaken()
+        {
+            string file = Path.Combine(dir, "taken.wav");
+            using (new FileStream(file, FileMode.Create, FileAccess.ReadWrite, FileShare.None))
+            {
+                var record = new VoiceRecord(false, "default");
+                int buffers = 0;
+                bool failed = false;
+                record.CaptureBuffer = buffer => buffers++;
+                record.ExceptionStop = () => failed = true;
+                using (CloseMessageBox()) record.StartRecoderSound(file); // 文件被占用！
+                System.Threading.Thread.Sleep(300);
+                int seen = buffers;
+                System.Threading.Thread.Sleep(500);
+                Assert.True(failed);
+                Assert.Equal(seen, buffers);
+            }
+        }
+
+        [Fact]
+        public void AnEmptyDeviceIdFailsTheStartWithoutOpeningASession()
+        {
+            Settings.Default.selectaudiotypeid = "";
+            qjbl.modelType = 11;
+            var page = new GJFY124K();
+            var host = new Form { Size = new System.Drawing.Size(900, 640) };
+            page.TopLevel = false;
+            host.Controls.Add(page);
+            host.Show();
+            page.Show();
+            Pump(() => page.uiComboBox1.SelectedItem != null);
+            decimal before = Points(20);
+            page.uiButton1.PerformClick();
+            Assert.False(page.timer1.Enabled);
+            Assert.Equal(before, Points(0)); // no heartbeat was charged
+            host.Dispose();
         }
     }
 }

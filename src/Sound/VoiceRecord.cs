@@ -197,11 +197,14 @@ namespace cylanex.Sound
             }
             catch (IOException ex) 
             {
+                StopRecoderSound();
                 MessageBox.Show("文件被占用！");
                 Log4net.WriteLog("获取声卡或麦克风错误", ex);
+                ExceptionStop();
             }
             catch (Exception ef)
             {
+                StopRecoderSound();
                 MessageBox.Show("获取声卡或麦克风失败，请重新选择音频！");
                 Log4net.WriteLog("获取声卡或麦克风错误", ef);
                 ExceptionStop();
@@ -266,7 +269,7 @@ namespace cylanex.Sound
             {
                 data = new byte[e.Buffer.Length];
                 CaptureBuffer?.Invoke(data);
-                writer?.Write(e.Buffer, 0, e.Buffer.Length);
+                writer?.Write(data, 0, data.Length);
             }
             try
             {
@@ -303,7 +306,7 @@ namespace cylanex.Sound
             {
                 data = new byte[e.Buffer.Length];
                 CaptureBuffer?.Invoke(data);
-                writer?.Write(e.Buffer, 0, e.Buffer.Length);
+                writer?.Write(data, 0, data.Length);
             }
             try
             {
@@ -374,6 +377,8 @@ namespace cylanex.Sound
             finally {
                 
                 writer?.Close();
+                writer = null;
+                if (device != null) device.AudioEndpointVolume.OnVolumeNotification -= VolumenEvent;
 
                 CaptureStateChange?.Invoke(false);
             }
@@ -403,6 +408,8 @@ namespace cylanex.Sound
 
         private void DataAvailabledNew(object sender, WaveInEventArgs e)
         {
+            if (IsPause)
+                return;
             //新建一个byte数组用来装录制的音频流数据
             //检查buffer是否填满，没有填满的话用静音的数据替代，保证byte的buffer一定被填满
             byte[] data = null;

@@ -292,7 +292,7 @@ namespace cylanex.Untils
                 // The order of these calls matters. GetMicrosoftKey sends the keepupSin stored by
                 // GetKeepupSin, and GetXinTiaoSgn only sends a heartbeat once GetMicrosoftKey has
                 // stored a keepupKey. If any step fails, the later steps are skipped and the timer
-                // is not started.
+                // is not started; the recording is stopped.
                 var r = GetKeepupSin(langguageFrom.languageCode, langguageTo.languageCode);
                 if (r)
                 {
@@ -309,7 +309,9 @@ namespace cylanex.Untils
                         StartSpeech();
 
                     }
+                    else Stop();
                 }
+                else if (switchend) Stop(); // unless GetKeepupSin stopped it after showing the server's message
 
             }
             catch (Exception ex)
@@ -442,7 +444,7 @@ namespace cylanex.Untils
                         string str_time = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                         translate = translate + "\n" + "[" + str_time + "]" + "\n" + lbl1.Text + "\n" + lbl2.Text + "\n";
                         translate = translate.TrimStart();
-                        File.WriteAllText(Environment.CurrentDirectory + "\\字幕信息\\" + Settings.Default.S2 + ".txt", translate);
+                        File.WriteAllText(Environment.CurrentDirectory + (fy_type == "2" ? "\\aifilelog\\" : "\\字幕信息\\") + Settings.Default.S2 + ".txt", translate);
                         AddLabel();
 
                     }));
@@ -567,8 +569,8 @@ namespace cylanex.Untils
                 {
                     translate = translate + "\n" + "[" + str_time + "]" + "\n" + lbl1.Text + "\n" + lbl2.Text + "\n";
                     translate = translate.TrimStart();
-                    // Only mode "1" honours fy_type. AI translation (fy_type "2") goes to
-                    // aifilelog; modes "2" and "3" always write under 字幕信息.
+                    // AI translation (fy_type "2") goes to aifilelog beside its wav, in every
+                    // mode; other sessions write under 字幕信息.
                     if (fy_type == "1")
                     {
                         File.WriteAllText(Environment.CurrentDirectory + "\\字幕信息\\" + Settings.Default.S2 + ".txt", translate);
@@ -583,13 +585,13 @@ namespace cylanex.Untils
                 {
                     translate = translate + "\n" + "[" + str_time + "]" + "\n" + lbl1.Text + "\n";
                     translate = translate.TrimStart();
-                    File.WriteAllText(Environment.CurrentDirectory + "\\字幕信息\\" + Settings.Default.S2 + ".txt", translate);
+                    File.WriteAllText(Environment.CurrentDirectory + (fy_type == "2" ? "\\aifilelog\\" : "\\字幕信息\\") + Settings.Default.S2 + ".txt", translate);
                 }
                 if (Settings.Default.zimuType == "3")
                 {
                     translate = translate + "\n" + "[" + str_time + "]" + "\n" + lbl2.Text + "\n";
                     translate = translate.TrimStart();
-                    File.WriteAllText(Environment.CurrentDirectory + "\\字幕信息\\" + Settings.Default.S2 + ".txt", translate);
+                    File.WriteAllText(Environment.CurrentDirectory + (fy_type == "2" ? "\\aifilelog\\" : "\\字幕信息\\") + Settings.Default.S2 + ".txt", translate);
 
                 }
                 isaddlbl = false;
@@ -1010,7 +1012,7 @@ namespace cylanex.Untils
             try
             {
                 // A device id whose first character is a digit is replaced by "default". An empty
-                // id makes Substring throw, which lands in the catch block.
+                // id makes Substring throw, which lands in the catch block and fails the start.
                 var isDigit1 = char.IsDigit(char.Parse(SpeenchCommon.SelectCaptureIndex.Substring(0, 1)));
                 var isDigit2 = char.IsDigit(char.Parse(SpeenchCommon.SelectLookBackIndex.Substring(0, 1)));
                 if (isDigit1 && isDigit2)
@@ -1081,7 +1083,7 @@ namespace cylanex.Untils
             }
             catch (Exception ex)
             {
-                StartRecoder();
+                falg = false;
                 Log4net.WriteLog("StartRecoder():", ex);
 
             }
