@@ -160,7 +160,7 @@ namespace cylanex.Tests
                 about.Show();
                 Find<UIButton>(about, "uiButton1").Hide();
                 about.DownLoad(qjbl.Https + "download/missing.exe", System.IO.Path.GetTempPath());
-                Pump(2000);
+                for (int i = 0; i < 100 && !Find<UIButton>(about, "uiButton1").Visible; i++) Pump(100);
                 Assert.True(Find<UIButton>(about, "uiButton1").Visible);
                 about.Close();
                 f.Close();
