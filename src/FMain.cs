@@ -76,7 +76,7 @@ namespace cylanex
             tjToolStripMenuItem.Text = qjbl.userChannel;
             // This also calls GetMeinfo, so the balance is requested here and again in
             // FMain_Shown.
-            GetFainBtn();
+            RefreshMenuButtons();
         }
 
 
@@ -91,15 +91,15 @@ namespace cylanex
             // Switching section is refused while any of the four live translation pages is
             // running. A running page is detected by its start button showing the localized "停止"
             // text, so the comparison must use the same Mu() lookup.
-            if (GJFY124K.gjfy12.uiButton1.Text == MultiLangDll.StringExtensions.Mu("停止") || PTFY13.pTFY13.uiButton1.Text == MultiLangDll.StringExtensions.Mu("停止") || JDFY14.jDFY14.uiButton1.Text == MultiLangDll.StringExtensions.Mu("停止") || YYSB15.yYSB15.uiButton1.Text == MultiLangDll.StringExtensions.Mu("停止"))
+            if (GJFY124K.gjfy12.uiButton1.Text == "停止".Mu() || PTFY13.pTFY13.uiButton1.Text == "停止".Mu() || JDFY14.jDFY14.uiButton1.Text == "停止".Mu() || YYSB15.yYSB15.uiButton1.Text == "停止".Mu())
             {
-                ShowWarningTip(MultiLangDll.StringExtensions.Mu("正在翻译中,请先停止翻译！"));
+                ShowWarningTip("正在翻译中,请先停止翻译！".Mu());
                 return;
             }
 
             // The icon highlight is reset and repainted before the repeat-click check, so clicking
             // the current section again still restores its highlight.
-            ShowColor2();
+            ClearMenuHighlight();
             UIImageButton obj = (UIImageButton)sender;
             int aIndex = obj.Tag.ToString().ToInt();
 
@@ -167,12 +167,12 @@ namespace cylanex
             switch (aIndex)
             {
                 case 1:
-                    B1.Text = MultiLangDll.StringExtensions.Mu("      通用设置");
-                    B2.Text = MultiLangDll.StringExtensions.Mu("      高精版");
-                    B3.Text = MultiLangDll.StringExtensions.Mu("      普通版");
-                    B4.Text = MultiLangDll.StringExtensions.Mu("      低价版");
-                    B5.Text = MultiLangDll.StringExtensions.Mu("      识别版");
-                    B6.Text = MultiLangDll.StringExtensions.Mu("      历史记录");
+                    B1.Text = "      通用设置".Mu();
+                    B2.Text = "      高精版".Mu();
+                    B3.Text = "      普通版".Mu();
+                    B4.Text = "      低价版".Mu();
+                    B5.Text = "      识别版".Mu();
+                    B6.Text = "      历史记录".Mu();
                     PB1.Image = cylanex.Properties.Resources.翻译设置;
                     PB2.Image = cylanex.Properties.Resources.高精模式;
                     PB3.Image = cylanex.Properties.Resources.普通模式;
@@ -182,8 +182,8 @@ namespace cylanex
                     B2.Visible = B3.Visible = B4.Visible = B5.Visible = B6.Visible = PB2.Visible = PB3.Visible = PB4.Visible = PB5.Visible = PB6.Visible = true;
                     break;
                 case 2:
-                    B1.Text = MultiLangDll.StringExtensions.Mu("      上传文档");
-                    B2.Text = MultiLangDll.StringExtensions.Mu("      历史记录");
+                    B1.Text = "      上传文档".Mu();
+                    B2.Text = "      历史记录".Mu();
                     PB1.Image = cylanex.Properties.Resources.上传文档;
                     PB2.Image = cylanex.Properties.Resources.历史记录_3_;
                     B2.Visible = PB2.Visible = true;
@@ -191,8 +191,8 @@ namespace cylanex
                     break;
                 case 3:
 
-                    B1.Text = MultiLangDll.StringExtensions.Mu("      上传音频");
-                    B2.Text = MultiLangDll.StringExtensions.Mu("      历史记录");
+                    B1.Text = "      上传音频".Mu();
+                    B2.Text = "      历史记录".Mu();
                     PB1.Image = cylanex.Properties.Resources.上传音频;
                     PB2.Image = cylanex.Properties.Resources.历史记录_3_;
                     B2.Visible = PB2.Visible = true;
@@ -201,38 +201,38 @@ namespace cylanex
                 // same page numbers as tag 4.
                 case 4:
 
-                    B1.Text = MultiLangDll.StringExtensions.Mu("      个人中心");
-                    B2.Text = MultiLangDll.StringExtensions.Mu("      消费明细");
+                    B1.Text = "      个人中心".Mu();
+                    B2.Text = "      消费明细".Mu();
                     PB1.Image = cylanex.Properties.Resources.个人中心;
                     PB2.Image = cylanex.Properties.Resources.消费明细1;
                     B2.Visible = PB2.Visible = true;
                     break;
                 case 5:
 
-                    B1.Text = MultiLangDll.StringExtensions.Mu("      资费介绍");
+                    B1.Text = "      资费介绍".Mu();
                     PB1.Image = cylanex.Properties.Resources.资费详情1;
                     break;
                 case 6:
 
-                    B1.Text = MultiLangDll.StringExtensions.Mu("      个人中心");
-                    B2.Text = MultiLangDll.StringExtensions.Mu("      消费明细");
+                    B1.Text = "      个人中心".Mu();
+                    B2.Text = "      消费明细".Mu();
                     PB1.Image = cylanex.Properties.Resources.个人中心;
                     PB2.Image = cylanex.Properties.Resources.消费明细1;
                     B2.Visible = PB2.Visible = true;
                     break;
                 case 7:
 
-                    B1.Text = MultiLangDll.StringExtensions.Mu("      点数充值");
-                    B2.Text = MultiLangDll.StringExtensions.Mu("      套餐充值");
-                    B3.Text = MultiLangDll.StringExtensions.Mu("      充值明细");
+                    B1.Text = "      点数充值".Mu();
+                    B2.Text = "      套餐充值".Mu();
+                    B3.Text = "      充值明细".Mu();
                     PB1.Image = cylanex.Properties.Resources.点数充值;
                     PB2.Image = cylanex.Properties.Resources.套餐充值;
                     PB3.Image = cylanex.Properties.Resources.充值明细;
                     B2.Visible = PB2.Visible = B3.Visible = PB3.Visible = true;
                     break;
                 case 8:
-                    B1.Text = MultiLangDll.StringExtensions.Mu("      AI面试");
-                    B2.Text = MultiLangDll.StringExtensions.Mu("      历史记录");
+                    B1.Text = "      AI面试".Mu();
+                    B2.Text = "      历史记录".Mu();
                     PB1.Image = cylanex.Properties.Resources.aix25;
                     PB2.Image = cylanex.Properties.Resources.历史记录_3_;
                     B2.Visible = PB2.Visible = true;
@@ -251,12 +251,12 @@ namespace cylanex
         private void BtnB_Click(object sender, EventArgs e)
         {
 
-            if (GJFY124K.gjfy12.uiButton1.Text == MultiLangDll.StringExtensions.Mu("停止") || PTFY13.pTFY13.uiButton1.Text == MultiLangDll.StringExtensions.Mu("停止") || JDFY14.jDFY14.uiButton1.Text == MultiLangDll.StringExtensions.Mu("停止") || YYSB15.yYSB15.uiButton1.Text == MultiLangDll.StringExtensions.Mu("停止"))
+            if (GJFY124K.gjfy12.uiButton1.Text == "停止".Mu() || PTFY13.pTFY13.uiButton1.Text == "停止".Mu() || JDFY14.jDFY14.uiButton1.Text == "停止".Mu() || YYSB15.yYSB15.uiButton1.Text == "停止".Mu())
             {
-                ShowWarningTip(MultiLangDll.StringExtensions.Mu("正在翻译中,请先停止翻译！"));
+                ShowWarningTip("正在翻译中,请先停止翻译！".Mu());
                 return;
             }
-            ShowColor();
+            ClearSubmenuHighlight();
 
             UIImageButton obj = (UIImageButton)sender;
             int bIndex = obj.Tag.ToString().ToInt();
@@ -458,7 +458,7 @@ namespace cylanex
         /// <summary>
         /// Clears the highlight from every submenu icon, PB1–PB6.
         /// </summary>
-        private void ShowColor()
+        private void ClearSubmenuHighlight()
         {
             PB1.BackColor = System.Drawing.Color.Transparent;
             PB2.BackColor = System.Drawing.Color.Transparent;
@@ -472,7 +472,7 @@ namespace cylanex
         /// Clears the highlight from every left-menu icon. It must list the same boxes that
         /// BtnA_Click colours.
         /// </summary>
-        private void ShowColor2()
+        private void ClearMenuHighlight()
         {
             pictureBox2.BackColor = System.Drawing.Color.Transparent;
             pictureBox5.BackColor = System.Drawing.Color.Transparent;
@@ -497,7 +497,7 @@ namespace cylanex
         /// with 25×25 auto-sized icons at slightly different positions. The two branches must stay
         /// paired, because each resets what the other changes.
         /// </summary>
-        public void GetFainBtn()
+        public void RefreshMenuButtons()
         {
             GetMeinfo();
             uiLinkLabel1.Text = "V"+ qjbl.appCurVer + ".0";
@@ -696,7 +696,7 @@ namespace cylanex
                         }
                         else
                         {
-                            uiLabel2.Text = meInfoVo.balanceStr + MultiLangDll.StringExtensions.Mu("点");
+                            uiLabel2.Text = meInfoVo.balanceStr + "点".Mu();
                         }
                         qjbl.balanceStr = meInfoVo.balanceStr;
                         qjbl.headImg = meInfoVo.headImg;
@@ -712,7 +712,7 @@ namespace cylanex
             }
             catch (Exception e)
             {
-                Log4net.WriteLog(MultiLangDll.StringExtensions.Mu("获取余额"), e);
+                Log4net.WriteLog("获取余额".Mu(), e);
             }
             return false;
 
@@ -767,7 +767,7 @@ namespace cylanex
             page5.TopMost = true;
             // Sets top-most again through the window handle, in addition to the TopMost property
             // above.
-            TopMostWindow.SetTopomost(page5.Handle);
+            TopMostWindow.SetTopmost(page5.Handle);
         }
 
         /// <summary>
@@ -796,7 +796,7 @@ namespace cylanex
                 page1.Opacity = 0.8d;
             }
             page1.TopMost = true;
-            TopMostWindow.SetTopomost(page1.Handle);
+            TopMostWindow.SetTopmost(page1.Handle);
         }
         /// <summary>
         /// Detaches the normal page (13) as an 896×210 subtitle strip.
@@ -824,7 +824,7 @@ namespace cylanex
                 page2.Opacity = 0.8d;
             }
             page2.TopMost = true;
-            TopMostWindow.SetTopomost(page2.Handle);
+            TopMostWindow.SetTopmost(page2.Handle);
         }
 
         /// <summary>
@@ -853,7 +853,7 @@ namespace cylanex
                 page3.Opacity = 0.8d;
             }
             page3.TopMost = true;
-            TopMostWindow.SetTopomost(page3.Handle);
+            TopMostWindow.SetTopmost(page3.Handle);
         }
 
         /// <summary>
@@ -882,7 +882,7 @@ namespace cylanex
                 page4.Opacity = 0.8d;
             }
             page4.TopMost = true;
-            TopMostWindow.SetTopomost(page4.Handle);
+            TopMostWindow.SetTopmost(page4.Handle);
         }
 
 
@@ -955,7 +955,7 @@ namespace cylanex
 
         /// <summary>
         /// Detaches page 12 with fixed 0.8 opacity and keeps its current size. It does not call
-        /// SetTopomost.
+        /// SetTopmost.
         /// </summary>
         public void StartGjfyShow()
         {

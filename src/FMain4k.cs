@@ -67,7 +67,7 @@ namespace cylanex
 
             uiLinkLabel1.Text = "V" + qjbl.appCurVer + ".0";
             tjToolStripMenuItem.Text = qjbl.userChannel;
-            GetFainBtn();
+            RefreshMenuButtons();
         }
 
         private int lastAIndex = -1;
@@ -89,7 +89,7 @@ namespace cylanex
             }
             // The highlight is repainted before the same-button guard below, so clicking the
             // already selected top button still redraws its icon background.
-            ShowColor2();
+            ClearMenuHighlight();
             Sunny.UI.UIImageButton selectBtn = (Sunny.UI.UIImageButton)sender;
             int btnindex = (selectBtn.Tag.ToString()).ToInt();
             if (btnindex == 1)
@@ -241,7 +241,7 @@ namespace cylanex
                 ShowWarningTip("正在翻译中,请先停止翻译！".Mu());
                 return;
             }
-            ShowColor();
+            ClearSubmenuHighlight();
             Sunny.UI.UIImageButton selectBtn = (Sunny.UI.UIImageButton)sender;
             int btnindex = (selectBtn.Tag.ToString()).ToInt();
             if (btnindex == 1)
@@ -446,7 +446,7 @@ namespace cylanex
         /// <summary>
         /// Clears the second-level icon highlights so that only the newly chosen one is tinted.
         /// </summary>
-        private void ShowColor()
+        private void ClearSubmenuHighlight()
         {
             PB1.BackColor = Color.Transparent;
             PB2.BackColor = Color.Transparent;
@@ -458,7 +458,7 @@ namespace cylanex
         /// <summary>
         /// Clears the top-level icon highlights; BtnA_Click tints one of them again right after.
         /// </summary>
-        private void ShowColor2()
+        private void ClearMenuHighlight()
         {
             pictureBox2.BackColor = Color.Transparent;
             pictureBox5.BackColor = Color.Transparent;
@@ -488,7 +488,7 @@ namespace cylanex
         /// gets 24pt fonts and 50px icons (40px for pictureBox4). Both branches set every property,
         /// so calling it again after a language change fully resets the layout.
         /// </summary>
-        public void GetFainBtn()
+        public void RefreshMenuButtons()
         {
             //获取用户信息
             GetMeinfo();
@@ -747,7 +747,7 @@ namespace cylanex
             page5.TopMost = true;
             // TopMost is set and then enforced again through the window handle, so the bar stays
             // above other top-most windows.
-            TopMostWindow.SetTopomost(page5.Handle);
+            TopMostWindow.SetTopmost(page5.Handle);
         }
         /// <summary>
         /// 高精翻译页面显示
@@ -774,7 +774,7 @@ namespace cylanex
                 page1.Opacity = 0.8;
             }
             page1.TopMost = true;
-            TopMostWindow.SetTopomost(page1.Handle);
+            TopMostWindow.SetTopmost(page1.Handle);
         }
         /// <summary>
         /// Same detaching for the normal page 13.
@@ -801,7 +801,7 @@ namespace cylanex
                 page2.Opacity = 0.8;
             }
             page2.TopMost = true;
-            TopMostWindow.SetTopomost(page2.Handle);
+            TopMostWindow.SetTopmost(page2.Handle);
         }
         /// <summary>
         /// Same detaching for the low-price page 14.
@@ -828,7 +828,7 @@ namespace cylanex
                 page3.Opacity = 0.8;
             }
             page3.TopMost = true;
-            TopMostWindow.SetTopomost(page3.Handle);
+            TopMostWindow.SetTopmost(page3.Handle);
         }
         /// <summary>
         /// Same detaching for the recognition page 15.
@@ -855,7 +855,7 @@ namespace cylanex
                 page4.Opacity = 0.8;
             }
             page4.TopMost = true;
-            TopMostWindow.SetTopomost(page4.Handle);
+            TopMostWindow.SetTopmost(page4.Handle);
         }
         /// <summary>
         /// Reapplies the bar look for the page of the current modelType: 11, 7, 8 and 5 map to

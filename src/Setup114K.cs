@@ -180,11 +180,11 @@ namespace cylanex
             MultiLangDll.QtLang.EanbledCach = false;
             LanguageCBo3.SetDPIScale();
             VAddLangSelect.AddLangShow(ref LanguageCBo3, new[] { "en", "zh", "zh-Hant" }, AddLangSelect.StyleMode.Style2);
-            VAddLangSelect.ChangedLang += DiagnosticsConfigurationHandler_;
+            VAddLangSelect.ChangedLang += VAddLangSelect_ChangedLang;
 
 
         }
-        private void DiagnosticsConfigurationHandler_(string Lang)
+        private void VAddLangSelect_ChangedLang(string Lang)
         {
             // At a screen scale of 1 the page is rebuilt in place. Ad panel, region list and
             // tooltip, icon position and the device list (whose default label is translated) are
@@ -194,7 +194,7 @@ namespace cylanex
                 QtLang.SetShowLang(Lang);
                 LanguageSet.ShowUpdate();
                 VAddLangSelect.Update();
-                if (Untils.GetScreedSize.GetSize()) FMain4k.fMain.GetFainBtn(); else FMain.fMain.GetFainBtn();
+                if (Untils.GetScreedSize.GetSize()) FMain4k.fMain.RefreshMenuButtons(); else FMain.fMain.RefreshMenuButtons();
                 Untils.PopupAdForm PopupAdForm = new Untils.PopupAdForm();
 
                 // Disposed and cleared first so PopupAdLoad does not add to the old content.

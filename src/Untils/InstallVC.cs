@@ -44,7 +44,7 @@ namespace cylanex.Untils
         public static void CheckVCRedist()
         {
             if (!InstallVC.IsVCRedistInstalled()) {
-                if (MessageBox.Show(MultiLangDll.StringExtensions.Mu("检测到您的系统尚未安装微软VC++ Redist，未安装会导致无法翻译，安装微软环境包可能会导致电脑重启，是否立即安装？"), MultiLangDll.StringExtensions.Mu("提示"), MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes) {
+                if (MessageBox.Show("检测到您的系统尚未安装微软VC++ Redist，未安装会导致无法翻译，安装微软环境包可能会导致电脑重启，是否立即安装？".Mu(), "提示".Mu(), MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes) {
                     InstallVC.DownVC();
                 }
 

@@ -18,7 +18,7 @@ namespace cylanex.Untils
         public const int HWND_TOPMOST = -1;
         public const int HWND_NOTOPMOST = -2;
         //使窗口在最顶部,hWnd为窗口的句柄
-        public static void SetTopomost(IntPtr hWnd)
+        public static void SetTopmost(IntPtr hWnd)
         {
             WindowRect outWindow = new WindowRect();
             GetWindowRect(hWnd, out outWindow);
