@@ -9,21 +9,19 @@ using System.Windows.Forms;
 
 public class LanguageSet
 {
-	private static string tea;
-	private static Form teaf;
+	private static string formName;
     /// <summary>
-    /// Re-applies the current UI culture's resources to every open form. tea and teaf hold the form
-    /// being processed, and applyResources reads tea.
+    /// Re-applies the current UI culture's resources to every open form. formName holds the name of
+    /// the form being processed, and applyResources reads it.
     /// </summary>
     public static void ShowUpdate()
     {
 
         foreach (Form f in Application.OpenForms)
         {
-            // tea must be set before localizeForm runs, because applyResources checks it to decide
+            // formName must be set before localizeForm runs, because applyResources checks it to decide
             // whether to skip a form's controls.
-            tea = f.Name;
-            teaf= f;
+            formName = f.Name;
             localizeForm(f);
         }
     }
@@ -58,23 +56,23 @@ public class LanguageSet
                     }
 
 					//把Name属性进行本土化
-					object objProperrty = fieldInfo.GetValue(frm);
+					object component = fieldInfo.GetValue(frm);
 
-					PropertyInfo propertyName = objProperrty.GetType().GetProperty("Name");
-                    if (propertyName==null)  //没有    Name属性继续
+					PropertyInfo nameProperty = component.GetType().GetProperty("Name");
+                    if (nameProperty==null)  //没有    Name属性继续
                     {
                         continue;
                     }
 					
-					string objPropertyName = propertyName.GetValue(objProperrty)?.ToString();//Name属性 也是 Resource对应的本土化语言
+					string componentName = nameProperty.GetValue(component)?.ToString();//Name属性 也是 Resource对应的本土化语言
 
-					if (objPropertyName==null | string.IsNullOrWhiteSpace(objPropertyName))
+					if (componentName==null | string.IsNullOrWhiteSpace(componentName))
                     {
-                        manager.ApplyResources(objProperrty, fieldInfo.Name);
+                        manager.ApplyResources(component, fieldInfo.Name);
                     }
                     else
                     {
-                        manager.ApplyResources(objProperrty, objPropertyName);
+                        manager.ApplyResources(component, componentName);
                        
                     } 
 
@@ -104,27 +102,26 @@ public class LanguageSet
 				{
 					case "Sunny.UI.UIComboBox":
 						{
-							UIComboBox auc = (UIComboBox)ctl;
-							if (auc.Name == "LanguageCBo3")
+							UIComboBox comboBox = (UIComboBox)ctl;
+							if (comboBox.Name == "LanguageCBo3")
 							{
 								// continue also skips the recursion below, so this box's child
 								// controls are left untranslated too.
 								continue;
 							}
-							if (auc.DataSource != null) break; // Windows Forms refuses to change a bound list's items (Mono would take them)
-							int a = auc.SelectedIndex;
-							int count = auc.Items.Count;
+							if (comboBox.DataSource != null) break; // Windows Forms refuses to change a bound list's items (Mono would take them)
+							int count = comboBox.Items.Count;
 							for (int i = 0; i < count; i++)
 							{
 								// Item 0 uses key "<Name>.Items" and item i uses
 								// "<Name>.Items<i>", giving cbo.Items, cbo.Items1, cbo.Items2.
 								if (i <= 0)
 								{
-									auc.Items[i] = manager.GetString(auc.Name + ".Items");
+									comboBox.Items[i] = manager.GetString(comboBox.Name + ".Items");
 								}
 								else
 								{
-									auc.Items[i] = manager.GetString(auc.Name + ".Items" + i);
+									comboBox.Items[i] = manager.GetString(comboBox.Name + ".Items" + i);
 								}
 							}
 							break;
@@ -141,7 +138,7 @@ public class LanguageSet
 					default:
 						// On FMain and FMain4k no ordinary control is touched. Setup11 and
 						// Setup114K are skipped on every form. Children are still recursed.
-						if (tea != "FMain" && ctl.Name != "Setup11" && tea != "FMain4k" && ctl.Name != "Setup114K")
+						if (formName != "FMain" && ctl.Name != "Setup11" && formName != "FMain4k" && ctl.Name != "Setup114K")
 							manager.ApplyResources(ctl, ctl.Name);
 						break;
 				}
