@@ -20,7 +20,7 @@ namespace cylanex
 {
     static class Program
     {
-        const int SW_SHOWNOMAL = 1;
+        const int SW_SHOWNORMAL = 1;
 
         //如果函数执行成功，返回值不为0。  
         //如果函数执行失败，返回值为0。要得到更多错误信息，请调用GetLastError函数。  
@@ -56,7 +56,7 @@ namespace cylanex
                 QtLang.ReadLangShow();
                 // The keys are fetched on a background thread, so the window can open before
                 // qjbl.key and qjbl.key_iv are set; code that reads them early may still see null.
-                Thread thread1 = new Thread((ThreadStart)(() =>
+                Thread thread1 = new Thread(() =>
                 {
                     {
                         // Argument 1 yields the key and argument 2 the IV; both land in static
@@ -65,7 +65,7 @@ namespace cylanex
                         qjbl.key_iv = SymmetryEncrypt.EncryptData(2);
                         Thread.Sleep(1000);
                     }
-                }));
+                });
                 thread1.Start();
 
                 //测试
@@ -223,7 +223,7 @@ namespace cylanex
         {
             // MainWindowHandle is zero when the other copy has no visible main window yet; both
             // calls then have no window to act on.
-            ShowWindowAsync(instance.MainWindowHandle, SW_SHOWNOMAL);//显示，可以注释掉  
+            ShowWindowAsync(instance.MainWindowHandle, SW_SHOWNORMAL);//显示，可以注释掉  
             SetForegroundWindow(instance.MainWindowHandle);//取得焦点  
         }
 
@@ -326,7 +326,7 @@ namespace cylanex
         public static string s2;
 
         /// <summary>
-        /// 谷歌
+        /// 登录状态 0未登录 1已登录
         /// </summary>
         public static int dl = 0;
 
