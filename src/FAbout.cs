@@ -134,7 +134,7 @@ namespace cylanex
                 try
                 {
                     WebClient client = new WebClient();//使用webclient下载
-                    client.DownloadFileCompleted += client_DownloadFileCompleted; ;//订阅下载文件完成事件
+                    client.DownloadFileCompleted += client_DownloadFileCompleted;//订阅下载文件完成事件
                     client.DownloadProgressChanged += client_DownloadProgressChanged;//订阅下载进度更新事件
                     client.DownloadFileAsync(new Uri(file.Url), file.SavePath, file.FileName);//下载第二个参数为下载后存放路径。第三个参数为下载文件信息
                 }

@@ -51,10 +51,9 @@ namespace cylanex.Untils
             using (System.Drawing.Graphics g = System.Drawing.Graphics.FromHwnd(IntPtr.Zero))
             {
                 IntPtr desktop = g.GetHdc();
-                int DpiXX = GetDeviceCaps(desktop, 88);
-                int DpiYY = GetDeviceCaps(desktop, 90);
+                int dpiX = GetDeviceCaps(desktop, 88);
                 g.ReleaseHdc(desktop);
-                return (DpiXX / 96f);
+                return dpiX / 96f;
             }
         }
     }

@@ -178,7 +178,7 @@ namespace cylanex.Untils
                     for (int i = 0; i < radioButtons.Length; i++)
                     {
                         radioButtons[i] = new UIRadioButton();
-                        radioButtons[i].Name = string.Format($"{i + 1}");
+                        radioButtons[i].Name = (i + 1).ToString();
                         radioButtons[i].AutoSize = true;
                         if (isScreed)
                         {

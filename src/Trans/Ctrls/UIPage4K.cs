@@ -23,7 +23,7 @@ namespace Trans.Ctrls
         public UIPage4K()
         {
             Controls.Add(buttons);
-            Layout();
+            LayoutButtons();
         }
 
         public int PageCount => Math.Max(1, (totalCount + pageSize - 1) / pageSize);
@@ -34,16 +34,16 @@ namespace Trans.Ctrls
             set
             {
                 activePage = Math.Max(1, Math.Min(value, PageCount));
-                Layout();
+                LayoutButtons();
                 PageChanged?.Invoke(this, null, activePage, pageSize);
             }
         }
 
-        public int TotalCount { get { return totalCount; } set { totalCount = Math.Max(0, value); Layout(); } }
+        public int TotalCount { get { return totalCount; } set { totalCount = Math.Max(0, value); LayoutButtons(); } }
 
-        public int PageSize { get { return pageSize; } set { pageSize = Math.Max(1, value); Layout(); } }
+        public int PageSize { get { return pageSize; } set { pageSize = Math.Max(1, value); LayoutButtons(); } }
 
-        public int PagerCount { get { return pagerCount; } set { pagerCount = Math.Max(1, value); Layout(); } }
+        public int PagerCount { get { return pagerCount; } set { pagerCount = Math.Max(1, value); LayoutButtons(); } }
 
         public Color FillColor { get { return BackColor; } set { BackColor = value; } }
 
@@ -59,7 +59,7 @@ namespace Trans.Ctrls
 
         public ContentAlignment TextAlignment { get; set; }
 
-        private new void Layout()
+        private void LayoutButtons()
         {
             if (activePage > PageCount)
             {
