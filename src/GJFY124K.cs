@@ -1,3 +1,4 @@
+using MultiLangDll;
 using System;
 using System.Drawing;
 using System.Runtime.InteropServices;
@@ -167,7 +168,7 @@ namespace cylanex
             }
             catch (Exception ex)
             {
-                Untils.Log4net.WriteLog(MultiLangDll.StringExtensions.Mu("计时器事件请求"), ex);
+                Untils.Log4net.WriteLog("计时器事件请求".Mu(), ex);
             }
 
         }
@@ -264,7 +265,7 @@ namespace cylanex
             }
             catch (Exception ex)
             {
-                Untils.Log4net.WriteLog(MultiLangDll.StringExtensions.Mu("切换语言"), ex);
+                Untils.Log4net.WriteLog("切换语言".Mu(), ex);
             }
 
         }
