@@ -39,8 +39,8 @@ namespace cylanex.Global
             long hour = sec_1 / 3600;//表示小时
             long minsec = sec_1 - sec;
             minsec = minsec / 60 % 60;
-            var xs = re(milli);
-            return retu(hour) + ":" + retu(minsec) + ":" + retu(sec) + "," + xs;
+            var xs = PadThree(milli);
+            return PadTwo(hour) + ":" + PadTwo(minsec) + ":" + PadTwo(sec) + "," + xs;
         }
 
         /// <summary>
@@ -48,7 +48,7 @@ namespace cylanex.Global
         /// </summary>
         /// <param name="milli"></param>
         /// <returns></returns>
-        private static string re(long milli)
+        private static string PadThree(long milli)
         {
             if (milli < 10)
             {
@@ -66,7 +66,7 @@ namespace cylanex.Global
         /// </summary>
         /// <param name="milli"></param>
         /// <returns></returns>
-        private static string retu(long milli)
+        private static string PadTwo(long milli)
         {
             if (milli < 10)
             {

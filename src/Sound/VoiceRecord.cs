@@ -19,11 +19,11 @@ namespace cylanex.Sound
         /// <summary>
         /// 麦克风
         /// </summary>
-        private WaveInEvent cap1;
+        private WaveInEvent micCapture;
         /// <summary>
         /// 电脑
         /// </summary>
-        private WasapiLoopbackCapture cap2;
+        private WasapiLoopbackCapture loopbackCapture;
         /// <summary>
         /// 录制
         /// </summary>
@@ -116,29 +116,29 @@ namespace cylanex.Sound
 
                     try
                     {
-                            cap1 = new WaveInEvent
+                            micCapture = new WaveInEvent
                             {
                                 DeviceNumber = i,
                                 BufferMilliseconds = 20,
                                 WaveFormat = new WaveFormat(16000, 16, 1)
                             };
-                        cap1.StartRecording();
-                        cap1.DataAvailable += new EventHandler<WaveInEventArgs>(DataAvailabledMic);
-                        cap1.RecordingStopped += new EventHandler<StoppedEventArgs>(RecordingStoppeed);
+                        micCapture.StartRecording();
+                        micCapture.DataAvailable += new EventHandler<WaveInEventArgs>(DataAvailabledMic);
+                        micCapture.RecordingStopped += new EventHandler<StoppedEventArgs>(RecordingStoppeed);
                         Log4net.WriteLog("获取麦克风成功");
                     }
                     catch (Exception ex)
                     {
-                        this.cap1 = null;
-                            cap1 = new WaveInEvent
+                        this.micCapture = null;
+                            micCapture = new WaveInEvent
                             {
                                 BufferMilliseconds = 20,
                                 DeviceNumber = i,
                                 WaveFormat = new WaveFormat(48000, 16, 2)
                             };
-                        cap1.StartRecording();
-                        cap1.DataAvailable += new EventHandler<WaveInEventArgs>(DataAvailabledMicNew);
-                        cap1.RecordingStopped += new EventHandler<StoppedEventArgs>(RecordingStoppeed);
+                        micCapture.StartRecording();
+                        micCapture.DataAvailable += new EventHandler<WaveInEventArgs>(DataAvailabledMicNew);
+                        micCapture.RecordingStopped += new EventHandler<StoppedEventArgs>(RecordingStoppeed);
                         Log4net.WriteLog("获取麦克风成功");
                     }
                 }
@@ -168,23 +168,23 @@ namespace cylanex.Sound
 
                         try
                         {
-                            cap2 = new WasapiLoopbackCapture(device);
-                            cap2.WaveFormat = new WaveFormat(16000, 16, 1);
-                            cap2.DataAvailable += new EventHandler<WaveInEventArgs>(DataAvailabled);
-                            cap2.RecordingStopped += new EventHandler<StoppedEventArgs>(RecordingStoppeed);
-                            cap2.StartRecording();
+                            loopbackCapture = new WasapiLoopbackCapture(device);
+                            loopbackCapture.WaveFormat = new WaveFormat(16000, 16, 1);
+                            loopbackCapture.DataAvailable += new EventHandler<WaveInEventArgs>(DataAvailabled);
+                            loopbackCapture.RecordingStopped += new EventHandler<StoppedEventArgs>(RecordingStoppeed);
+                            loopbackCapture.StartRecording();
 
                             Log4net.WriteLog("获取电脑音频成功");
                         }
                         catch (Exception ex)
                         {
-                            cap2 = null;
-                            cap2 = new WasapiLoopbackCapture(device);
+                            loopbackCapture = null;
+                            loopbackCapture = new WasapiLoopbackCapture(device);
                            
-                            cap2.WaveFormat = new WaveFormat(48000, 16, 2);
-                            cap2.StartRecording();
-                            cap2.DataAvailable += new EventHandler<WaveInEventArgs>(DataAvailabledNew);
-                            cap2.RecordingStopped += new EventHandler<StoppedEventArgs>(RecordingStoppeed);
+                            loopbackCapture.WaveFormat = new WaveFormat(48000, 16, 2);
+                            loopbackCapture.StartRecording();
+                            loopbackCapture.DataAvailable += new EventHandler<WaveInEventArgs>(DataAvailabledNew);
+                            loopbackCapture.RecordingStopped += new EventHandler<StoppedEventArgs>(RecordingStoppeed);
 
                             Log4net.WriteLog("获取电脑音频成功");
                         }
@@ -343,11 +343,11 @@ namespace cylanex.Sound
         {
             if (IsMicor)
             {
-                cap1?.Dispose();
+                micCapture?.Dispose();
             }
             else
             {
-                cap2?.Dispose();
+                loopbackCapture?.Dispose();
             }
         }
        
@@ -358,14 +358,14 @@ namespace cylanex.Sound
         {
             try
             {
-                if (cap1 != null|| cap2!=null) {
+                if (micCapture != null|| loopbackCapture!=null) {
                     if (IsMicor)
                     {
-                        cap1.Dispose();
+                        micCapture.Dispose();
                     }
                     else
                     {
-                        this.cap2.Dispose();
+                        this.loopbackCapture.Dispose();
                     }
                 }
                 

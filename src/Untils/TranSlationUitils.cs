@@ -328,7 +328,7 @@ namespace cylanex.Untils
         {
             uiLabel1.Invoke(new MethodInvoker(() =>
             {
-                uiLabel1.Text = string.Format("00:00:00");
+                uiLabel1.Text = "00:00:00";
                 timer1.Interval = 1000;
                 timer1.Start();
 
@@ -909,7 +909,7 @@ namespace cylanex.Untils
                 // The server session is ended only when a heartbeat key is still held.
                 if (!String.IsNullOrEmpty(qjbl.keepupKey))
                 {
-                    EmdKeepup();
+                    EndKeepup();
                 }
 
 
@@ -942,7 +942,7 @@ namespace cylanex.Untils
         /// <summary>
         /// 结束心跳方法
         /// </summary>
-        private static void EmdKeepup()
+        private static void EndKeepup()
         {
             try
             {
