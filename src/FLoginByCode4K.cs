@@ -99,7 +99,7 @@ namespace cylanex
                 return;
             }
             // Both static references are cleared before the code dialog opens.
-            ForgetPwd4K.rgetPwd = null;
+            ForgetPwd4K.forgetPwd = null;
             FRegister4K.register = null;
             // The button stays disabled after the dialog returns; nothing in this handler
             // re-enables it.
@@ -178,18 +178,18 @@ namespace cylanex
                         loginByCode.verifyCode = this.uiTextBox2.Text;
                         // The payload is serialized once, so the encrypted dt and the m5 hash come
                         // from the same string.
-                        string str = JsonConvert.SerializeObject(loginByCode);
-                        requestPo.dt = SymmetryEncrypt.Encrypt(str);
-                        requestPo.m5 = SymmetryEncrypt.GetMD5(str);
+                        string json = JsonConvert.SerializeObject(loginByCode);
+                        requestPo.dt = SymmetryEncrypt.Encrypt(json);
+                        requestPo.m5 = SymmetryEncrypt.GetMD5(json);
                         requestPo.dtOrg.Add(loginByCode);
                         // This removes every '[', ']' and quote character, so "dtOrg":[{...}] is
                         // sent as "dtOrg":{...}.
-                        string str2 = Regex.Replace(JsonConvert.SerializeObject(requestPo).ToString(), "[\\[\\]']+", "");
+                        string requestJson = Regex.Replace(JsonConvert.SerializeObject(requestPo).ToString(), "[\\[\\]']+", "");
                         if (qjbl.isDevType == 2)
                         {
-                            str2 = HttpHelper.DatajObjectstr(requestPo);
+                            requestJson = HttpHelper.DatajObjectstr(requestPo);
                         }
-                        ApiResult apiResult = JsonConvert.DeserializeObject<ApiResult>(HttpHelper.PostXmlResponse(ApiHttpHelper.LoginCode, str2));
+                        ApiResult apiResult = JsonConvert.DeserializeObject<ApiResult>(HttpHelper.PostXmlResponse(ApiHttpHelper.LoginCode, requestJson));
                         // When this returns false, the method exits without showing any tip.
                         if (!TokenUitilsCode.GetTokenVerifyCode(apiResult.code))
                         {
@@ -200,8 +200,8 @@ namespace cylanex
                             // qjbl.token is assigned before the MD5 check, so it stays set even
                             // when the hashes differ.
                             qjbl.token = SymmetryEncrypt.Decrypt(apiResult.dt);
-                            string mD = SymmetryEncrypt.GetMD5(qjbl.token);
-                            if (apiResult.m5.Equals(mD))
+                            string md5 = SymmetryEncrypt.GetMD5(qjbl.token);
+                            if (apiResult.m5.Equals(md5))
                             {
                                 // dl = 1 must come before Close() so FormClosed does not exit the
                                 // process.

@@ -33,7 +33,7 @@ namespace cylanex
 
         private void uiButton2_Click(object sender, EventArgs e)
         {
-            ForgetPwd4K.rgetPwd = null;
+            ForgetPwd4K.forgetPwd = null;
             register = this;
             FRequestCode4K.ShowFor(this, uiTextBox1.Text, uiButton2, 0);
         }

@@ -39,7 +39,7 @@ namespace cylanex
         /// register and reset statics before it opens it; those two clear each other.
         /// </summary>
         private static UIButton CodeButton => FRegister4K.register != null ? FRegister4K.register.uiButton2
-            : ForgetPwd4K.rgetPwd != null ? ForgetPwd4K.rgetPwd.uiButton2 : FLoginByCode4K.fLoginByCode?.uiButton2;
+            : ForgetPwd4K.forgetPwd != null ? ForgetPwd4K.forgetPwd.uiButton2 : FLoginByCode4K.fLoginByCode?.uiButton2;
 
         /// <summary>
         /// Checks the account as FLoginByCode4K's get-code does, then opens this dialog for it.
@@ -71,17 +71,17 @@ namespace cylanex
         /// </summary>
         internal static string Body<T>(T po)
         {
-            string str = JsonConvert.SerializeObject(po);
+            string json = JsonConvert.SerializeObject(po);
             RequestPo<T> requestPo = new RequestPo<T>();
-            requestPo.dt = SymmetryEncrypt.Encrypt(str);
-            requestPo.m5 = SymmetryEncrypt.GetMD5(str);
+            requestPo.dt = SymmetryEncrypt.Encrypt(json);
+            requestPo.m5 = SymmetryEncrypt.GetMD5(json);
             requestPo.dtOrg.Add(po);
-            string str2 = Regex.Replace(JsonConvert.SerializeObject(requestPo), "[\\[\\]']+", "");
+            string requestJson = Regex.Replace(JsonConvert.SerializeObject(requestPo), "[\\[\\]']+", "");
             if (qjbl.isDevType == 2)
             {
-                str2 = HttpHelper.DatajObjectstr(requestPo);
+                requestJson = HttpHelper.DatajObjectstr(requestPo);
             }
-            return str2;
+            return requestJson;
         }
 
         /// <summary>
@@ -138,10 +138,10 @@ namespace cylanex
                 ApiGetImgCode apiResult = JsonConvert.DeserializeObject<ApiGetImgCode>(HttpHelper.PostXmlResponse(ApiHttpHelper.getImgCode, Body(po)));
                 if (ApiEnum.成功.Equals(apiResult.code))
                 {
-                    string str = SymmetryEncrypt.Decrypt(apiResult.dt);
-                    if (apiResult.m5.Equals(SymmetryEncrypt.GetMD5(str)))
+                    string json = SymmetryEncrypt.Decrypt(apiResult.dt);
+                    if (apiResult.m5.Equals(SymmetryEncrypt.GetMD5(json)))
                     {
-                        GetImgCodeVo vo = JsonConvert.DeserializeObject<GetImgCodeVo>(str);
+                        GetImgCodeVo vo = JsonConvert.DeserializeObject<GetImgCodeVo>(json);
                         pictureBox1.Image = Image.FromStream(new MemoryStream(Convert.FromBase64String(vo.codeImg)));
                         uiTextBox1.Text = "";
                         return;

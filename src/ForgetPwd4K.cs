@@ -15,13 +15,13 @@ namespace cylanex
     /// </summary>
     public partial class ForgetPwd4K : UIForm
     {
-        public static ForgetPwd4K rgetPwd;
+        public static ForgetPwd4K forgetPwd;
 
         public ForgetPwd4K()
         {
             InitializeComponent();
             CheckForIllegalCrossThreadCalls = false;
-            rgetPwd = this;
+            forgetPwd = this;
             base.AcceptButton = uiButton1;
             // As in FLoginByCode4K: while a countdown runs, the get-code button starts disabled.
             uiButton2.Enabled = qjbl.second == 60;
@@ -34,7 +34,7 @@ namespace cylanex
         private void uiButton2_Click(object sender, EventArgs e)
         {
             FRegister4K.register = null;
-            rgetPwd = this;
+            forgetPwd = this;
             FRequestCode4K.ShowFor(this, uiTextBox1.Text, uiButton2, 1);
         }
 

@@ -132,7 +132,7 @@ namespace cylanex
             {
                 // Any exception, such as a network failure, an unparsable response or a failed
                 // decrypt, is logged and swallowed, so the page still opens.
-                Log4net.WriteLog(MultiLangDll.StringExtensions.Mu("获取资费介绍"), ex);
+                Log4net.WriteLog("获取资费介绍".Mu(), ex);
             }
         }
 

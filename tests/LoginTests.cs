@@ -190,7 +190,7 @@ namespace cylanex.Tests
             Assert.Equal(0, qjbl.dl);
 
             // A wrong captcha is refused and replaced by a new one.
-            FRegister4K.register = null; ForgetPwd4K.rgetPwd = null; FLoginByCode4K.fLoginByCode = null;
+            FRegister4K.register = null; ForgetPwd4K.forgetPwd = null; FLoginByCode4K.fLoginByCode = null;
             qjbl.accountNum = "13800000106"; qjbl.regType = 0;
             var captcha = Shown(new FRequestCode4K());
             string first = server.Printed("captcha", "13800000106");
