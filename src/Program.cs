@@ -61,8 +61,8 @@ namespace cylanex
                     {
                         // Argument 1 yields the key and argument 2 the IV; both land in static
                         // fields shared by the whole process.
-                        qjbl.key = SymmetryEncrypt.EncryptData(1);
-                        qjbl.key_iv = SymmetryEncrypt.EncryptData(2);
+                        qjbl.key = SymmetryEncrypt.DecryptKey(1);
+                        qjbl.key_iv = SymmetryEncrypt.DecryptKey(2);
                         Thread.Sleep(1000);
                     }
                 });

@@ -15,8 +15,8 @@ namespace cylanex.Tests
         [Fact]
         public void RequestEnvelopeDecryptsBackToItsJsonAndItsM5Matches()
         {
-            qjbl.key = SymmetryEncrypt.EncryptData(1);
-            qjbl.key_iv = SymmetryEncrypt.EncryptData(2);
+            qjbl.key = SymmetryEncrypt.DecryptKey(1);
+            qjbl.key_iv = SymmetryEncrypt.DecryptKey(2);
             Assert.Equal(16, qjbl.key.Length);
             Assert.Equal(16, qjbl.key_iv.Length);
 

@@ -32,8 +32,8 @@ namespace cylanex.Tests
             qjbl.Https = $"http://127.0.0.1:{port}/";
             qjbl.HttpsPay = $"http://127.0.0.1:{port}";
             typeof(ApiHttpHelper).TypeInitializer.Invoke(null, null); // its addresses are built from qjbl.Https once
-            qjbl.key = SymmetryEncrypt.EncryptData(1);
-            qjbl.key_iv = SymmetryEncrypt.EncryptData(2);
+            qjbl.key = SymmetryEncrypt.DecryptKey(1);
+            qjbl.key_iv = SymmetryEncrypt.DecryptKey(2);
             Printed("Now listening on", "");
         }
 

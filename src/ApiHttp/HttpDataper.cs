@@ -35,7 +35,7 @@ namespace cylanex.ApiHttp
         public string GetTranslatorResult(string from, string to, string token, string text)
         {
             string url = string.Format(Url + "translate?api-version=3.0&from={0}&to={1}", GetTextLanguage(from), GetTextLanguage(to));
-            d<string> d = new d<string>(text);
+            TextItem<string> d = new TextItem<string>(text);
             return new HttpHelper().RequestDataOAuth3(url, token, new List<object> { d });
         }
     }

@@ -33,7 +33,7 @@ namespace cylanex.EncryptHelper
         /// <summary>
         /// RSA公钥解密   1 Key  2 Yan_Key
         /// </summary>
-        public static string EncryptData(int type)
+        public static string DecryptKey(int type)
         {
             //获取公钥
             string publicKey = RSAPublicKeyJava2DotNet(public_Key);
@@ -83,7 +83,7 @@ namespace cylanex.EncryptHelper
                 cTransform = rDel.CreateEncryptor();
                 rt = cTransform.TransformFinalBlock(toEncryptArray, 0, toEncryptArray.Length);
 
-                return parseByte2HexStr(rt); ;
+                return parseByte2HexStr(rt);
             }
             return "";
         }

@@ -23,13 +23,13 @@ namespace lanmelia.ApiHttp.Uitis
             {
                 RequestPo<ErrLogPo> requestPo = new RequestPo<ErrLogPo>();
 
-                ErrLogPo errLogPo1 = new ErrLogPo();
-                errLogPo1.className = className;
-                errLogPo1.exceptionMsg = exceptionMsg;
-                errLogPo1.requestUri = requestUri;
+                ErrLogPo errLogPo = new ErrLogPo();
+                errLogPo.className = className;
+                errLogPo.exceptionMsg = exceptionMsg;
+                errLogPo.requestUri = requestUri;
 
                 //加密
-                string p = JsonConvert.SerializeObject(errLogPo1);
+                string p = JsonConvert.SerializeObject(errLogPo);
                 // dt and m5 both come from the same plain JSON string p. dtOrg also carries the
                 // unencrypted object.
                 requestPo.dt = SymmetryEncrypt.Encrypt(p);
@@ -37,7 +37,7 @@ namespace lanmelia.ApiHttp.Uitis
                 //md5加密
                 requestPo.m5 = SymmetryEncrypt.GetMD5(p);
 
-                requestPo.dtOrg.Add(errLogPo1);
+                requestPo.dtOrg.Add(errLogPo);
 
                 // Strips every '[', ']' and single quote from the whole JSON. This removes dtOrg's
                 // array brackets and also those characters inside the messages.

@@ -3,9 +3,9 @@ namespace lanmelia.ApiHttp.ApiAdapter
     /// <summary>
     /// One text element of the translator's request body: {"Text": ...}.
     /// </summary>
-    public class d<T>
+    public class TextItem<T>
     {
-        public d(T text)
+        public TextItem(T text)
         {
             Text = text;
         }
