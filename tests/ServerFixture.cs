@@ -11,6 +11,8 @@ using cylanex.Model;
 using Newtonsoft.Json;
 using Xunit;
 
+[assembly: cylanex.Tests.FirstControlOnTheTestThread]
+
 namespace cylanex.Tests
 {
     // Starts the built stand-in server (stubs/server) on a free port, points the client at it and reads the codes it prints.
@@ -97,4 +99,12 @@ namespace cylanex.Tests
 
     [CollectionDefinition("server")]
     public class ServerCollection : ICollectionFixture<ServerFixture> { }
+
+    // Callbacks posted through the forms' synchronization context (a WebClient's completion) go to the thread that built the
+    // process's first control. The login window opens on a thread of its own (LgoinService.StartFLogin), so the tests' thread
+    // builds the first control before any test runs.
+    public class FirstControlOnTheTestThread : Xunit.Sdk.BeforeAfterTestAttribute
+    {
+        public override void Before(System.Reflection.MethodInfo test) => new System.Windows.Forms.Control().Dispose();
+    }
 }
